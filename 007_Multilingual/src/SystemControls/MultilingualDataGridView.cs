@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Multilingual.SystemControls
+{
+    /// <summary>
+    /// Handler for a DataGridView. It translates nothing directly and returns its columns and rows.
+    /// </summary>
+    public class MultilingualDataGridView : IMultilingualControl
+    {
+        public void Change(object control, string baseName )
+        {
+            DataGridView DataGridView = (DataGridView)control;
+            
+        }
+        public object[] Controls(object control, string baseName)
+        {
+            DataGridView DataGridView = (DataGridView)control;
+
+            // Columns fill the first slots and rows follow them, offset by ColumnCount. For
+            // example, with 2 columns and 3 rows, the rows go in slots 2 to 4.
+            object[] ctrls = new object[DataGridView.ColumnCount+DataGridView.RowCount];
+
+            for(int i=0;i<DataGridView.ColumnCount; i++)
+            {
+                ctrls[i] = DataGridView.Columns[i];
+            }
+            for (int i = 0; i < DataGridView.RowCount; i++)
+            {
+                ctrls[i + DataGridView.ColumnCount] = DataGridView.Rows[i];
+            }
+
+            return ctrls;
+        }
+        public List<LanguageItem> LanguageItems(object control, string baseName)
+        {
+            DataGridView DataGridView = (DataGridView)control;
+            return null;
+        }
+        public string Name(object control)
+        {
+            DataGridView DataGridView = (DataGridView)control;
+            return DataGridView.Name;
+        }
+    }
+}

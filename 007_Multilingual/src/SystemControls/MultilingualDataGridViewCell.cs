@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Multilingual.SystemControls
+{
+    /// <summary>
+    /// Handler for a single grid cell. Its key is "Cell" plus the column index, under the row's
+    /// baseName.
+    /// </summary>
+    public class MultilingualDataGridViewCell : IMultilingualControl
+    {
+        public void Change(object control, string baseName )
+        {
+            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+            
+            string text = MultilingualManager.GetText(baseName + "." + Name(DataGridViewCell) + ".Value");
+            // The translated string is stored as the cell value whatever the column's value type.
+            if (text != null) DataGridViewCell.Value = text;
+        }
+        public object[] Controls(object control, string baseName)
+        {
+            return null;
+        }
+        public List<LanguageItem> LanguageItems(object control, string baseName)
+        {
+            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+
+            // Returns null for cells whose ValueType is not a value type; only value-type cells
+            // are listed.
+            if (!DataGridViewCell.ValueType.IsValueType) return null;
+            return new List<LanguageItem>{
+                new LanguageItem(baseName + "." + Name(DataGridViewCell) + ".Value", DataGridViewCell.Value==null?null:DataGridViewCell.Value.ToString())
+            };
+        }
+
+        public string Name(object control)
+        {
+            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+            // For example, column 3 gives "Cell3". The key is unique only within its row.
+            return "Cell" + DataGridViewCell.ColumnIndex.ToString();
+        }
+    }
+}

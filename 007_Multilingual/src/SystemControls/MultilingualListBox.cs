@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace Multilingual.SystemControls
+{
+    /// <summary>
+    /// Handler for a ListBox. Its entries are stored as a single text value, with lines separated
+    /// by CRLF.
+    /// </summary>
+    public class MultilingualListBox : IMultilingualControl
+    {
+        public void Change(object control, string baseName )
+        {
+            ListBox ListBox = (ListBox)control;
+            
+            string text;
+
+            text = MultilingualManager.GetText(baseName + "." + ListBox.Name + ".Items");
+            if (text != null)
+            {
+                // Clear before AddRange so the translated entries replace the old ones rather than
+                // being added to them. The split keeps empty pieces, so blank lines become empty
+                // entries.
+                ListBox.Items.Clear();
+                var lst = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                ListBox.Items.AddRange(lst);
+            }
+
+            Font font;
+            font = MultilingualManager.GetFont(baseName + "." + ListBox.Name + ".Font");
+            if (font != null) ListBox.Font = font;
+            
+        }
+        public object[] Controls(object control, string baseName)
+        {
+            return null;
+        }
+        public List<LanguageItem> LanguageItems(object control, string baseName)
+        {
+            ListBox ListBox = (ListBox)control;
+
+            List<LanguageItem> lst = new List<LanguageItem>{
+                new LanguageItem(baseName + "." + ListBox.Name + ".Font", ListBox.Font)
+            };
+
+            // A data-bound list gets its entries from the data source, so no Items entry is
+            // produced for it.
+            if (ListBox.DataSource == null)
+            {
+                string vals = "";
+                foreach (object obj in ListBox.Items)
+                {
+                    vals += obj + "\r\n";
+                }
+                // Strips the trailing CRLF, e.g. "A\r\nB\r\n" becomes "A\r\nB". With no entries
+                // the value stays "".
+                if (vals.Length > 0) vals = vals.Remove(vals.Length - 2);
+
+                lst.Add(new LanguageItem(baseName + "." + ListBox.Name + ".Items", vals));
+            }
+
+            return lst;
+        }
+
+        public string Name(object control)
+        {
+            ListBox ListBox = (ListBox)control;
+            return ListBox.Name;
+        }
+    }
+}
