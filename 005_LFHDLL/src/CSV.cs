@@ -10,7 +10,7 @@ namespace LFHDLL
     /// Reads or writes one CSV file through a single reader or writer; the bool passed to the
     /// constructor decides which one exists, so the other stays null.
     /// </summary>
-    class CSV : IDisposable
+    public class CSV : IDisposable
     {
         public string Path;
         public Encoding Encoding = Encoding.Default;
@@ -151,13 +151,13 @@ namespace LFHDLL
             {
                 string temp;
                 // A quoted field may span lines, so lines are joined until the quote count is even
-                // again. The line break itself is not kept.
+                // again, each line break kept inside the field.
                 if ((temp = reader.ReadLine()) != null)
                 {
                     row += temp;
                     // A file ending with an unbalanced quote reads to the end and then returns
                     // null.
-                    if (row.Count(ss => ss == '\"') % 2 != 0) continue;
+                    if (row.Count(ss => ss == '\"') % 2 != 0) { row += Environment.NewLine; continue; }
                     else return RowToArray(row);
                 }
                 else return null;

@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds every part, prepares the test data and runs all tests
+# under Mono in Xvfb. Usage, from the project root: bash tests/run.sh [xunit.console options]
+set -euo pipefail
+cd "$(dirname "$0")/.."
+
+packages="mono-complete xvfb xauth mdbtools fonts-dejavu-core openssl"
+missing=""
+for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
+if [ -n "$missing" ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $missing
+fi
+
+dotnet build Parts.slnx -c Debug
+
+runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -maxdepth 1 -name 'xunit.console.exe')
+cp "$(dirname "$runner")"/* bin/Debug/
+
+export MONO_IOMAP=all
+cd bin/Debug
+status=0
+xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none -xml results.xml "$@" || status=$?
+# The plain closing line: N passed, N failed, N skipped.
+grep -o '<assembly [^>]*>' results.xml | sed -E 's/.*passed="([0-9]+)" failed="([0-9]+)" skipped="([0-9]+)".*/\1 passed, \2 failed, \3 skipped/'
+exit $status
