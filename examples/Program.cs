@@ -20,6 +20,8 @@ namespace Examples
                 { "lfh", Lfh },
                 { "marketanalysis", MarketAnalysis },
                 { "pars", Pars },
+                { "multilingual", Multilingual },
+                { "multilingual-build", MultilingualBuild },
             };
             if (args.Length == 0 || !examples.ContainsKey(args[0]))
             {
@@ -73,6 +75,34 @@ namespace Examples
             DataTable table = global::MarketAnalysis.Analysis.GetGroupResult("example", a.Skip(2).ToArray(), System.IO.File.ReadAllText(a[1]));
             foreach (DataRow row in table.Rows)
                 Console.WriteLine(string.Join(" | ", row.ItemArray));
+        }
+
+        // multilingual <languageFolder> <fontFolder> <language> [show]
+        static void Multilingual(string[] a)
+        {
+            global::Multilingual.MultilingualManager.Init(a[0], a[1]);
+            Console.WriteLine("languages before SetLanguage: " + global::Multilingual.MultilingualManager.GetLanguageNames().Count);
+            global::Multilingual.MultilingualManager.SetLanguage(a[2]);
+            Console.WriteLine("languages: " + string.Join(", ", global::Multilingual.MultilingualManager.GetLanguageNames()));
+            var form = new DemoForm();
+            global::Multilingual.MultilingualManager.Apply("Demo", form);
+            Console.WriteLine("form: " + form.Text);
+            Console.WriteLine("button1: " + form.button1.Text + ", label1: " + form.label1.Text + " (" + form.label1.Font.Name + " " + form.label1.Font.Size + " " + form.label1.Font.Style + ")");
+            Console.WriteLine("groupBox1.label2: " + form.label2.Text + ", panel1.button2: " + form.button2.Text + ", tabPage1: " + form.tabPage1.Text);
+            Console.WriteLine("menu: " + form.fileMenu.Text + " > " + form.recentMenu.Text + " > " + form.clearItem.Text + ", tool: " + form.toolStripButton1.Text);
+            Console.WriteLine("list: " + form.listView1.Columns[0].Text + "/" + form.listView1.Items[0].Text + ", grid: " + form.dataGridView1.Columns[0].HeaderText + "/" + form.dataGridView1.Rows[0].Cells[0].Value);
+            Console.WriteLine("tree: " + form.treeView1.Nodes[0].Text + " > " + form.treeView1.Nodes[0].Nodes[0].Text + ", combo: " + string.Join("/", form.comboBox1.Items.Cast<object>()) + ", message: " + form.Messages["saved"]);
+            if (a.Length > 3 && a[3] == "show")
+                System.Windows.Forms.Application.Run(form);
+        }
+
+        // multilingual-build <languageFolder> <fontFolder> <language>: shows the item list, then asks to open the folder
+        static void MultilingualBuild(string[] a)
+        {
+            global::Multilingual.MultilingualManager.Init(a[0], a[1]);
+            global::Multilingual.MultilingualManager.BuildFile(new Dictionary<string, object[]> { { "Demo", new object[] { new DemoForm() } } }, a[2]);
+            foreach (string file in System.IO.Directory.GetFiles(a[0]))
+                Console.WriteLine(System.IO.Path.GetFileName(file) + ": " + System.IO.File.ReadAllLines(file).Length + " rows");
         }
 
         // pars <name=value>... <name to look up>

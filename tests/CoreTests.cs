@@ -93,7 +93,7 @@ namespace Tests
         public void CsvFieldsWithCommasQuotesAndLineBreaksRoundTrip()
         {
             string path = Path.Combine(Isolation.TempFolder(), "rows.csv");
-            string[] row = { "a,b", "say \"hi\"", "line one" + Environment.NewLine + "line two", "" };
+            string[] row = { "a,b", "say \"hi\"", "line one\r\nline two", "" };
             using (var csv = new LFHDLL.CSV(path, Encoding.UTF8, false))
             {
                 csv.WriteLine(row);

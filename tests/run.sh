@@ -17,7 +17,6 @@ dotnet build Parts.slnx -c Debug
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -maxdepth 1 -name 'xunit.console.exe')
 cp "$(dirname "$runner")"/* bin/Debug/
 
-export MONO_IOMAP=all
 cd bin/Debug
 status=0
 xvfb-run -a -s "-screen 0 1280x1024x24" mono xunit.console.exe Tests.dll -noshadow -parallel none -xml results.xml "$@" || status=$?

@@ -157,7 +157,7 @@ namespace LFHDLL
                     row += temp;
                     // A file ending with an unbalanced quote reads to the end and then returns
                     // null.
-                    if (row.Count(ss => ss == '\"') % 2 != 0) { row += Environment.NewLine; continue; }
+                    if (row.Count(ss => ss == '\"') % 2 != 0) { row += "\r\n"; continue; }
                     else return RowToArray(row);
                 }
                 else return null;

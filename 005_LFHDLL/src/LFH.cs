@@ -77,8 +77,8 @@ namespace LFHDLL
 
         public static void Init()
         {
-            string languageFolder = Application.StartupPath + @"\Languages";
-            string fontFolder = Application.StartupPath + @"\Fonts";
+            string languageFolder = Path.Combine(Application.StartupPath, "Languages");
+            string fontFolder = Path.Combine(Application.StartupPath, "Fonts");
             Init(languageFolder, fontFolder);
         }
 

@@ -1,3 +1,4 @@
+using LFHDLL;
 using Multilingual.SystemControls;
 using System;
 using System.Collections.Generic;
@@ -112,8 +113,8 @@ namespace Multilingual
 
         public static void Init()
         {
-            string languageFolder = Application.StartupPath + "\\Languages";
-            string fontFolder = Application.StartupPath + "\\Fonts";
+            string languageFolder = Path.Combine(Application.StartupPath, "Languages");
+            string fontFolder = Path.Combine(Application.StartupPath, "Fonts");
             Init(languageFolder, fontFolder);
         }
 
@@ -130,7 +131,7 @@ namespace Multilingual
                 {
                     // The file content is used as-is, so a trailing newline or a name with no
                     // matching CSV makes the dictionary lookup below throw KeyNotFoundException.
-                    newLanguageName = File.ReadAllText(Application.StartupPath + "\\Language.lang", Encoding.UTF8);
+                    newLanguageName = File.ReadAllText(Path.Combine(Application.StartupPath, "Language.lang"), Encoding.UTF8);
                 }
                 catch { }
                 if (newLanguageName == null)
@@ -146,7 +147,7 @@ namespace Multilingual
             {
                 // An explicit choice is saved first, so it is restored on the next start even if
                 // loading the table below then fails.
-                File.WriteAllText(Application.StartupPath + "\\Language.lang", newLanguageName, Encoding.UTF8);
+                File.WriteAllText(Path.Combine(Application.StartupPath, "Language.lang"), newLanguageName, Encoding.UTF8);
             }
             CurrentLanguageName = newLanguageName;
             // The old table is dropped before the new file is read; if reading throws, GetText and
@@ -389,7 +390,7 @@ namespace Multilingual
                 }
             }
 
-            string currentLanguaged = LanguageFolder + "\\" + language + ".csv";
+            string currentLanguaged = Path.Combine(LanguageFolder, language + ".csv");
             if (File.Exists(currentLanguaged))
             {
                 using (CSV csv = new CSV(currentLanguaged, Encoding.UTF8, true))
@@ -418,6 +419,9 @@ namespace Multilingual
             if (langItems == null)
                 return;
 
+            // The CSV writer appends, and the file's old rows are already merged above, so it is
+            // written afresh.
+            File.Delete(currentLanguaged);
             using (CSV csv = new CSV(currentLanguaged, Encoding.UTF8, false))
             {
                 foreach (KeyValuePair<string, LanguageItem> ss in langItems)
@@ -456,8 +460,8 @@ namespace Multilingual
             foreach (string fontFilePath in fontFilePaths)
             {
                 // Fonts already in the local folder are not copied again.
-                if (!File.Exists(FontFolder + "\\" + Path.GetFileName(fontFilePath)))
-                    File.Copy(fontFilePath, FontFolder + "\\" + Path.GetFileName(fontFilePath), true);
+                if (!File.Exists(Path.Combine(FontFolder, Path.GetFileName(fontFilePath))))
+                    File.Copy(fontFilePath, Path.Combine(FontFolder, Path.GetFileName(fontFilePath)), true);
             }
 
             // Every other file in the language folder is synced; keys present here keep their
@@ -706,7 +710,7 @@ namespace Multilingual
     {
         public static void Register()
         {
-            MultilingualManager.RegisterControl(typeof(Form), new MultilingualForm());
+            MultilingualManager.RegisterControl(typeof(Form), new SystemControls.MultilingualForm());
             MultilingualManager.RegisterControl(typeof(Button), new MultilingualButton());
             MultilingualManager.RegisterControl(typeof(CheckBox), new MultilingualCheckBox());
             MultilingualManager.RegisterControl(typeof(CheckedListBox), new MultilingualCheckedListBox());
@@ -741,6 +745,7 @@ namespace Multilingual
             MultilingualManager.RegisterControl(typeof(TabPage), new MultilingualTabPage());
             MultilingualManager.RegisterControl(typeof(Panel), new MultilingualPanel());
             MultilingualManager.RegisterControl(typeof(MaskedTextBox), new MultilingualMaskedTextBox());
+            MultilingualManager.RegisterControl(typeof(TextBox), new MultilingualTextBox());
             MultilingualManager.RegisterControl(typeof(TreeView), new MultilingualTreeView());
             MultilingualManager.RegisterControl(typeof(TreeNode), new MultilingualTreeNode());
             MultilingualManager.RegisterControl(typeof(ToolStrip), new MultilingualToolStrip());

@@ -26,9 +26,9 @@ namespace Multilingual.SystemControls
         {
             DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
 
-            // Returns null for cells whose ValueType is not a value type; only value-type cells
-            // are listed.
-            if (!DataGridViewCell.ValueType.IsValueType) return null;
+            // Returns null for cells whose ValueType is a value type (check boxes, numbers); only
+            // text cells are listed.
+            if (DataGridViewCell.ValueType.IsValueType) return null;
             return new List<LanguageItem>{
                 new LanguageItem(baseName + "." + Name(DataGridViewCell) + ".Value", DataGridViewCell.Value==null?null:DataGridViewCell.Value.ToString())
             };
