@@ -20,6 +20,7 @@ namespace Examples
                 { "lfh", Lfh },
                 { "marketanalysis", MarketAnalysis },
                 { "pars", Pars },
+                { "datacatch", DataCatch },
                 { "multilingual", Multilingual },
                 { "multilingual-build", MultilingualBuild },
             };
@@ -103,6 +104,22 @@ namespace Examples
             global::Multilingual.MultilingualManager.BuildFile(new Dictionary<string, object[]> { { "Demo", new object[] { new DemoForm() } } }, a[2]);
             foreach (string file in System.IO.Directory.GetFiles(a[0]))
                 Console.WriteLine(System.IO.Path.GetFileName(file) + ": " + System.IO.File.ReadAllLines(file).Length + " rows");
+        }
+
+        // datacatch <excel|access> <file> <table> <select statement>
+        static void DataCatch(string[] a)
+        {
+            global::DataCatch.BaseDataCatch source = a[0] == "excel" ? (global::DataCatch.BaseDataCatch)new global::DataCatch.ExcelCatch() : new global::DataCatch.AccessCatch();
+            source.init(a[1]);
+            Console.WriteLine("tables: " + string.Join(", ", source.getTableNames()));
+            string[] columns = source.getColNames(a[2]);
+            Console.WriteLine("columns of " + a[2] + ": " + (columns == null ? "(none)" : string.Join(", ", columns)));
+            DataSet result = source.execSelect(a[3]);
+            if (result == null)
+                Console.WriteLine("execSelect: null");
+            else
+                foreach (DataRow row in result.Tables["ImportTable"].Rows)
+                    Console.WriteLine(string.Join(" | ", row.ItemArray));
         }
 
         // pars <name=value>... <name to look up>

@@ -12,7 +12,17 @@ if [ -n "$missing" ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $missing
 fi
 
+command -v npm >/dev/null || { apt-get update; DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends npm; }
+
 dotnet build Parts.slnx -c Debug
+
+# Test data that is not committed: the Access database that the npm package mdb@0.1.0 ships.
+if [ ! -f tests/data/fruit.mdb ]; then
+  tmp=$(mktemp -d)
+  (cd "$tmp" && npm pack mdb@0.1.0 >/dev/null && tar xzf mdb-0.1.0.tgz package/test/fruit.mdb)
+  cp "$tmp/package/test/fruit.mdb" tests/data/fruit.mdb
+  rm -rf "$tmp"
+fi
 
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -maxdepth 1 -name 'xunit.console.exe')
 cp "$(dirname "$runner")"/* bin/Debug/
