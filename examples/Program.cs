@@ -9,7 +9,7 @@ namespace Examples
     /// <summary>
     /// One short example per part, chosen by the first argument; each calls the part's own classes.
     /// </summary>
-    static class Program
+    public static class Program
     {
         [STAThread]
         static int Main(string[] args)
@@ -20,6 +20,7 @@ namespace Examples
                 { "lfh", Lfh },
                 { "marketanalysis", MarketAnalysis },
                 { "pars", Pars },
+                { "plagiarism", Plagiarism },
                 { "datacatch", DataCatch },
                 { "multilingual", Multilingual },
                 { "multilingual-build", MultilingualBuild },
@@ -120,6 +121,38 @@ namespace Examples
             else
                 foreach (DataRow row in result.Tables["ImportTable"].Rows)
                     Console.WriteLine(string.Join(" | ", row.ItemArray));
+        }
+
+        /// <summary>
+        /// Starts the search-engine stand-in (stubs/SearchEngine) on a folder of pages, makes this
+        /// process trust its certificate, and loads the regex files of PlagiarismCheckDLL.
+        /// </summary>
+        public static System.Diagnostics.Process StartSearchEngine(string pagesFolder, int port)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string pfx = System.IO.Path.Combine(dir, "searchengine.pfx");
+            var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
+                "\"" + System.IO.Path.Combine(dir, "SearchEngine.exe") + "\" " + port + " \"" + pagesFolder + "\" \"" + pfx + "\" stand-in")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            server.StandardOutput.ReadLine();
+            string hash = new System.Security.Cryptography.X509Certificates.X509Certificate2(pfx, "stand-in").GetCertHashString();
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetCertHashString() == hash;
+            return server;
+        }
+
+        // plagiarism <pages folder> <phrase> <number of pages> [port]
+        static void Plagiarism(string[] a)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            global::MarketAnalysis.Analysis.LoadRegularExpression(new[] { "google", "yahoo" },
+                new[] { System.IO.Path.Combine(dir, "regex", "google.xml"), System.IO.Path.Combine(dir, "regex", "yahoo.xml") }, 10, true);
+            int port = a.Length > 3 ? int.Parse(a[3]) : 18080;
+            using (var server = StartSearchEngine(a[0], port))
+            {
+                foreach (var hit in PlagiarismCheckDLL.CheckConten.Check(a[1], "http://127.0.0.1:" + port, int.Parse(a[2])))
+                    Console.WriteLine("[" + (hit.Level ?? "-") + "] " + hit.Title + " <" + hit.Url + ">\n    " + hit.ShortContent);
+                server.Kill();
+            }
         }
 
         // pars <name=value>... <name to look up>

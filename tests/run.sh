@@ -24,6 +24,15 @@ if [ ! -f tests/data/fruit.mdb ]; then
   rm -rf "$tmp"
 fi
 
+# The search-engine stand-in's certificate, in the PKCS#12 form that Mono reads.
+if [ ! -f bin/Debug/searchengine.pfx ]; then
+  tmp=$(mktemp -d)
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=www.google.com" -keyout "$tmp/key.pem" -out "$tmp/cert.pem" 2>/dev/null
+  openssl pkcs12 -export -in "$tmp/cert.pem" -inkey "$tmp/key.pem" -out bin/Debug/searchengine.pfx -passout pass:stand-in \
+    -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
+  rm -rf "$tmp"
+fi
+
 runner=$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48" -maxdepth 1 -name 'xunit.console.exe')
 cp "$(dirname "$runner")"/* bin/Debug/
 
