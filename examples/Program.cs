@@ -20,6 +20,7 @@ namespace Examples
                 { "lfh", Lfh },
                 { "marketanalysis", MarketAnalysis },
                 { "pars", Pars },
+                { "dotnetbar", DotNetBar },
                 { "plagiarism", Plagiarism },
                 { "datacatch", DataCatch },
                 { "multilingual", Multilingual },
@@ -153,6 +154,22 @@ namespace Examples
                     Console.WriteLine("[" + (hit.Level ?? "-") + "] " + hit.Title + " <" + hit.Url + ">\n    " + hit.ShortContent);
                 server.Kill();
             }
+        }
+
+        // dotnetbar <languageFolder> <fontFolder> <language>
+        static void DotNetBar(string[] a)
+        {
+            global::Multilingual.MultilingualManager.Init(a[0], a[1]);
+            Multilingual_DotNetBar2.MultilingualDotNetBar2.Register();
+            global::Multilingual.MultilingualManager.SetLanguage(a[2]);
+            var f = new DotNetBarForm();
+            global::Multilingual.MultilingualManager.Apply("Demo", f);
+            Console.WriteLine("form: " + f.Text + ", ribbon: " + f.ribbonControl1.TitleText + " / " + f.ribbonControl1.SystemText.QatCustomizeText);
+            Console.WriteLine("ribbon tab: " + f.ribbonTabItem1.Text + " (" + f.ribbonTabItem1.Tooltip + "), buttons: " + f.pasteItem.Text + ", " + f.copyItem.Text);
+            Console.WriteLine("bar: " + f.runItem.Text + " (" + f.runItem.Tooltip + "), " + f.statusItem.Text + "; " + f.buttonX1.Text + ", " + f.labelX1.Text + ", " + f.textBoxX1.Text);
+            Console.WriteLine("tabs: " + f.inboxTab.Text + ", " + f.sentTab.Text + "; tree: " + f.advTree1.Columns[0].Text + ", " + f.fruitNode.Text + " > " + f.appleNode.Text);
+            Console.WriteLine("grid: " + f.superGridControl1.PrimaryGrid.Columns[0].HeaderText + " / " + f.superGridControl1.PrimaryGrid.Rows[0].Cells[0].Value + "; side nav: " + f.mailItem.Text);
+            Console.WriteLine("metro: " + f.metroShell1.TitleText + " / " + f.metroShell1.SystemText.QatAddItemText + ", tab " + f.metroTab.Text);
         }
 
         // pars <name=value>... <name to look up>

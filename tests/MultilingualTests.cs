@@ -32,7 +32,7 @@ namespace Tests
             "\"Demo.Form1.comboBox1.Items\",\"text\",\"Klein\r\nGroß\"\r\n" +
             "\"Demo.Form1.Dictionary.saved.Text\",\"text\",\"Gespeichert.\"\r\n";
 
-        static string[] LanguageFolderWith(params string[] nameAndContent)
+        internal static string[] LanguageFolderWith(params string[] nameAndContent)
         {
             string root = Isolation.TempFolder();
             string languages = Path.Combine(root, "Languages");
@@ -98,7 +98,7 @@ namespace Tests
         /// Answers BuildFile's two dialogs: in the item list it unchecks the keys given and presses
         /// OK (or Cancel), and it declines to open the folder.
         /// </summary>
-        static Timer DialogDriver(bool ok, params string[] uncheck)
+        internal static Timer DialogDriver(bool ok, params string[] uncheck)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -140,7 +140,7 @@ namespace Tests
             Isolation.Output(files.ToArray());
         }
 
-        static List<string[]> Rows(string path)
+        internal static List<string[]> Rows(string path)
         {
             var rows = new List<string[]>();
             using (var csv = new LFHDLL.CSV(path, Encoding.UTF8, true))
