@@ -20,6 +20,7 @@ namespace Examples
                 { "lfh", Lfh },
                 { "marketanalysis", MarketAnalysis },
                 { "pars", Pars },
+                { "productvalidation", ProductValidation },
                 { "dotnetbar", DotNetBar },
                 { "plagiarism", Plagiarism },
                 { "datacatch", DataCatch },
@@ -170,6 +171,28 @@ namespace Examples
             Console.WriteLine("tabs: " + f.inboxTab.Text + ", " + f.sentTab.Text + "; tree: " + f.advTree1.Columns[0].Text + ", " + f.fruitNode.Text + " > " + f.appleNode.Text);
             Console.WriteLine("grid: " + f.superGridControl1.PrimaryGrid.Columns[0].HeaderText + " / " + f.superGridControl1.PrimaryGrid.Rows[0].Cells[0].Value + "; side nav: " + f.mailItem.Text);
             Console.WriteLine("metro: " + f.metroShell1.TitleText + " / " + f.metroShell1.SystemText.QatAddItemText + ", tab " + f.metroTab.Text);
+        }
+
+        // productvalidation verify <licence server host:port> <product> <version> <id> <user>
+        // productvalidation login | login1 | login2 | login3
+        static void ProductValidation(string[] a)
+        {
+            System.Windows.Forms.Form form;
+            switch (a[0])
+            {
+                case "verify":
+                    global::ProductValidation.ProductValidation.curDomain = a[1];
+                    global::ProductValidation.ProductValidation.WHBsoftwareV = a[3];
+                    global::ProductValidation.ProductValidation.WHBverifyID = a[4];
+                    global::ProductValidation.ProductValidation.WHBusername = a[5];
+                    form = new global::ProductValidation.ELROVOVerify(a[2], "MACHINE-CODE-1", new global::ProductValidation.ProductValidation.LicenseRecord());
+                    break;
+                case "login": form = new global::ProductValidation.FormSolmevanLogin(); break;
+                case "login1": form = new global::ProductValidation.FormSolmevanLogin1(); break;
+                case "login2": form = new global::ProductValidation.FormSolmevanLogin2(); break;
+                default: form = new global::ProductValidation.FormSolmevanLogin3(); break;
+            }
+            System.Windows.Forms.Application.Run(form);
         }
 
         // pars <name=value>... <name to look up>
