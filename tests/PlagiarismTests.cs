@@ -11,7 +11,7 @@ namespace Tests
 {
     public class PlagiarismTests
     {
-        static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -28,7 +28,7 @@ namespace Tests
         [Fact]
         public void VerifyAsksTheLicenceServerAndEndsAtItsRefusal()
         {
-            int port = new Random().Next(20000, 40000);
+            int port = PlagiarismTests.FreePort();
             using (Process server = Start("LicenseServer.exe", port.ToString()))
             {
                 Assert.StartsWith("listening", Request(server, 30));
@@ -110,11 +110,11 @@ namespace Tests
             System.IO.File.WriteAllText(Application.StartupPath + "\\user.inf", StringHelper.Encrypt("ann@example.org", "<ENCRYPTION_KEY>") + "|x");
             using (var form = new FormSolmevanLogin())
             {
-                Assert.Equal("ann@example.org", form.GetType().GetField("email", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                Assert.Equal("ann@example.org", Field<string>(form, "email"));
             }
             System.IO.File.WriteAllText(Application.StartupPath + "\\user.inf", "not|stored");
             using (var form = new FormSolmevanLogin())
-                Assert.Equal("", form.GetType().GetField("email", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                Assert.Equal("", Field<string>(form, "email"));
         }
 
         [Fact]
