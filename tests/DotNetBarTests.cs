@@ -14,6 +14,7 @@ namespace Tests
         static void Build()
         {
             var input = Isolation.Input;
+            MultilingualTests.WindowsFontFolder();
             MultilingualManager.Init((string)input[0], (string)input[1]);
             Multilingual_DotNetBar2.MultilingualDotNetBar2.Register();
             using (MultilingualTests.DialogDriver(true))

@@ -120,12 +120,17 @@ namespace Tests
             return timer;
         }
 
+        // Mono reads the code's Windows font folder as a folder of that literal name here.
+        internal static void WindowsFontFolder()
+        {
+            Directory.CreateDirectory(@"C:\Windows\fonts");
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(@"C:\Windows\fonts", "DejaVuSans.ttf"), true);
+        }
+
         static void Build()
         {
             var input = Isolation.Input;
-            // Mono reads the code's Windows font folder as a folder of that literal name here.
-            Directory.CreateDirectory(@"C:\Windows\fonts");
-            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(@"C:\Windows\fonts", "DejaVuSans.ttf"), true);
+            WindowsFontFolder();
             MultilingualManager.Init((string)input[0], (string)input[1]);
             var forms = new Dictionary<string, object[]> { { "Demo", new object[] { new DemoForm() } } };
             var files = new List<string>();
