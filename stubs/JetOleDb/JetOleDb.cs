@@ -156,7 +156,7 @@ namespace System.Data.OleDb
                 string column = Convert.ToString(header[c]);
                 if (string.IsNullOrEmpty(column)) column = "F" + (c + 1);
                 double number;
-                bool numeric = data.All(r => c >= r.Length || r[c] == null || Convert.ToString(r[c]) == "" ||
+                bool numeric = data.All(r => c >= r.Length || Convert.ToString(r[c]) == "" ||
                     double.TryParse(Convert.ToString(r[c], Globalization.CultureInfo.InvariantCulture), Globalization.NumberStyles.Float, Globalization.CultureInfo.InvariantCulture, out number));
                 table.Columns.Add(column, numeric ? typeof(double) : typeof(string));
             }
@@ -164,7 +164,7 @@ namespace System.Data.OleDb
             {
                 DataRow row = table.NewRow();
                 for (int c = 0; c < header.Length && c < r.Length; c++)
-                    if (r[c] != null && Convert.ToString(r[c]) != "")
+                    if (Convert.ToString(r[c]) != "")
                         row[c] = table.Columns[c].DataType == typeof(double) ? (object)Convert.ToDouble(r[c], Globalization.CultureInfo.InvariantCulture) : Convert.ToString(r[c]);
                 table.Rows.Add(row);
             }

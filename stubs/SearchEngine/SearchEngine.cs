@@ -138,11 +138,14 @@ namespace SearchEngine
                 .Where(f => { var found = new HashSet<string>(Words(File.ReadAllText(f)).Select(w => w.ToLowerInvariant())); return words.All(found.Contains); });
         }
 
+        /// <summary>Whether a token of the text, without its punctuation, is one of the query's words.</summary>
+        static bool IsQueryWord(string token, string[] words) => words.Contains(Regex.Replace(token, @"\W", "").ToLowerInvariant());
+
         /// <summary>About twenty words of the text, from a little before the first query word.</summary>
         static string Snippet(string text, string[] words)
         {
             string[] tokens = text.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-            int first = Array.FindIndex(tokens, t => words.Contains(Regex.Replace(t, @"\W", "").ToLowerInvariant()));
+            int first = Array.FindIndex(tokens, t => IsQueryWord(t, words));
             int start = Math.Max(0, first - 5);
             return string.Join(" ", tokens.Skip(start).Take(20));
         }
@@ -154,13 +157,13 @@ namespace SearchEngine
             var result = new List<string>();
             for (int i = 0; i < tokens.Length; i++)
             {
-                if (!words.Contains(Regex.Replace(tokens[i], @"\W", "").ToLowerInvariant()))
+                if (!IsQueryWord(tokens[i], words))
                 {
                     result.Add(WebUtility.HtmlEncode(tokens[i]));
                     continue;
                 }
                 int j = i;
-                while (j + 1 < tokens.Length && words.Contains(Regex.Replace(tokens[j + 1], @"\W", "").ToLowerInvariant())) j++;
+                while (j + 1 < tokens.Length && IsQueryWord(tokens[j + 1], words)) j++;
                 result.Add("<b>" + WebUtility.HtmlEncode(string.Join(" ", tokens.Skip(i).Take(j - i + 1))) + "</b>");
                 i = j;
             }
