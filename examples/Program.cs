@@ -125,20 +125,26 @@ namespace Examples
                     Console.WriteLine(string.Join(" | ", row.ItemArray));
         }
 
+        /// <summary>Makes this process trust the stand-ins' certificate, searchengine.pfx beside it.</summary>
+        public static void TrustStandIns()
+        {
+            string pfx = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "searchengine.pfx");
+            string hash = new System.Security.Cryptography.X509Certificates.X509Certificate2(pfx, "stand-in").GetCertHashString();
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetCertHashString() == hash;
+        }
+
         /// <summary>
-        /// Starts the search-engine stand-in (stubs/SearchEngine) on a folder of pages, makes this
-        /// process trust its certificate, and loads the regex files of PlagiarismCheckDLL.
+        /// Starts the search-engine stand-in (stubs/SearchEngine) on a folder of pages and makes this
+        /// process trust its certificate.
         /// </summary>
         public static System.Diagnostics.Process StartSearchEngine(string pagesFolder, int port)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string pfx = System.IO.Path.Combine(dir, "searchengine.pfx");
             var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono",
-                "\"" + System.IO.Path.Combine(dir, "SearchEngine.exe") + "\" " + port + " \"" + pagesFolder + "\" \"" + pfx + "\" stand-in")
+                "\"" + System.IO.Path.Combine(dir, "SearchEngine.exe") + "\" " + port + " \"" + pagesFolder + "\" \"" + System.IO.Path.Combine(dir, "searchengine.pfx") + "\" stand-in")
             { UseShellExecute = false, RedirectStandardOutput = true });
             server.StandardOutput.ReadLine();
-            string hash = new System.Security.Cryptography.X509Certificates.X509Certificate2(pfx, "stand-in").GetCertHashString();
-            System.Net.ServicePointManager.ServerCertificateValidationCallback = (sender, cert, chain, errors) => cert.GetCertHashString() == hash;
+            TrustStandIns();
             return server;
         }
 
@@ -174,10 +180,15 @@ namespace Examples
         }
 
         // productvalidation verify <licence server host:port> <product> <version> <id> <user>
-        // productvalidation login | login1 | login2 | login3
+        // productvalidation login | login1 | login2 | login3 [sign-in stand-in host:port]
         static void ProductValidation(string[] a)
         {
             System.Windows.Forms.Form form;
+            if (a[0] != "verify" && a.Length > 1)
+            {
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://" + a[1]);
+                TrustStandIns();
+            }
             switch (a[0])
             {
                 case "verify":
@@ -192,6 +203,9 @@ namespace Examples
                 case "login2": form = new global::ProductValidation.FormSolmevanLogin2(); break;
                 default: form = new global::ProductValidation.FormSolmevanLogin3(); break;
             }
+            // Mono draws no text in the dialogs' 14-pixel error line, so the example prints it too.
+            foreach (System.Windows.Forms.Control error in form.Controls.Find("labError", true))
+                error.TextChanged += (sender, e) => { if (error.Text != "") Console.WriteLine(error.Text); };
             System.Windows.Forms.Application.Run(form);
         }
 

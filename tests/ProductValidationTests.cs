@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,7 +18,7 @@ namespace Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
         }
 
-        /// <summary>The request line the licence-server stand-in prints, or null when none came in time.</summary>
+        /// <summary>The next line a stand-in prints, or null when none came in time.</summary>
         static string Request(Process server, int seconds)
         {
             var line = server.StandardOutput.ReadLineAsync();
@@ -65,42 +66,68 @@ namespace Tests
             form.Close();
         }
 
-        [Fact]
-        public void EmailSignInChecksItsFieldsSavesTheEntryAndReportsTheUnreachableService()
+        /// <summary>Presses Login and waits for the dialog's error line.</summary>
+        static string LoginError(Form form)
         {
-            foreach (Func<Form> create in new Func<Form>[] { () => new FormSolmevanLogin1(), () => new FormSolmevanLogin2(), () => new FormSolmevanLogin3() })
+            Login(form);
+            var watch = Stopwatch.StartNew();
+            while (Field<Label>(form, "labError").Text == "" && watch.Elapsed < TimeSpan.FromSeconds(60))
             {
-                Form form = create();
-                form.Show();
-                Field<TextBox>(form, "txtName").Text = "";
-                Field<TextBox>(form, "txtPwd").Text = "secret";
-                Login(form);
-                Assert.True(Field<Label>(form, "labNameErr").Visible);
-                Assert.Equal("The mailbox can not be empty.", Field<Label>(form, "labNameErr").Text);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return Field<Label>(form, "labError").Text;
+        }
 
-                Field<TextBox>(form, "txtName").Text = "ann@example.org";
-                Field<TextBox>(form, "txtPwd").Text = "";
-                Login(form);
-                Assert.True(Field<Label>(form, "labPwdErr").Visible);
-                Assert.Equal("The password must not be empty.", Field<Label>(form, "labPwdErr").Text);
-                Assert.Equal("", Field<Label>(form, "labError").Text);
-
-                Field<TextBox>(form, "txtPwd").Text = "secret";
-                Login(form);
-                var watch = Stopwatch.StartNew();
-                while (Field<Label>(form, "labError").Text == "" && watch.Elapsed < TimeSpan.FromSeconds(60))
+        [Fact]
+        public void EmailSignInChecksItsFieldsSavesTheEntryAndEndsAtTheRefusedLicence()
+        {
+            string users = System.IO.Path.Combine(Isolation.TempFolder(), "users.txt");
+            System.IO.File.WriteAllText(users, "ann@example.org secret Ann\n");
+            int port = PlagiarismTests.FreePort();
+            using (Process server = Start("SignIn.exe", port + " \"" + users + "\" \"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "searchengine.pfx") + "\" stand-in"))
+            {
+                Assert.StartsWith("listening", Request(server, 30));
+                IWebProxy before = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+                Examples.Program.TrustStandIns();
+                try
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-                Assert.StartsWith("(100) ", Field<Label>(form, "labError").Text);
-                Assert.True(Field<Button>(form, "btnLogin").Enabled);
-                Close(form);
+                    foreach (Func<Form> create in new Func<Form>[] { () => new FormSolmevanLogin1(), () => new FormSolmevanLogin2(), () => new FormSolmevanLogin3() })
+                    {
+                        Form form = create();
+                        form.Show();
+                        Field<TextBox>(form, "txtName").Text = "";
+                        Field<TextBox>(form, "txtPwd").Text = "secret";
+                        Login(form);
+                        Assert.True(Field<Label>(form, "labNameErr").Visible);
+                        Assert.Equal("The mailbox can not be empty.", Field<Label>(form, "labNameErr").Text);
 
-                Form again = create();
-                Assert.Equal("ann@example.org", Field<TextBox>(again, "txtName").Text);
-                Assert.Equal("secret", Field<TextBox>(again, "txtPwd").Text);
-                again.Dispose();
+                        Field<TextBox>(form, "txtName").Text = "ann@example.org";
+                        Field<TextBox>(form, "txtPwd").Text = "";
+                        Login(form);
+                        Assert.True(Field<Label>(form, "labPwdErr").Visible);
+                        Assert.Equal("The password must not be empty.", Field<Label>(form, "labPwdErr").Text);
+                        Assert.Equal("", Field<Label>(form, "labError").Text);
+
+                        Field<TextBox>(form, "txtPwd").Text = "wrong";
+                        Assert.Equal("(101) Account or password error, login failed.", LoginError(form));
+                        Field<TextBox>(form, "txtPwd").Text = "secret";
+                        Assert.Equal("(103) No authority.", LoginError(form));
+                        Assert.True(Field<Button>(form, "btnLogin").Enabled);
+                        Close(form);
+
+                        Form again = create();
+                        Assert.Equal("ann@example.org", Field<TextBox>(again, "txtName").Text);
+                        Assert.Equal("secret", Field<TextBox>(again, "txtPwd").Text);
+                        again.Dispose();
+                    }
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = before;
+                    server.Kill();
+                }
             }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Google and Yahoo search engines, which cannot be reached here. It listens on
-// 127.0.0.1 at the given port and is used as the HTTP proxy: a plain proxy GET serves
-// search.yahoo.com, a CONNECT followed by TLS (with the given PKCS#12 certificate) serves
+// 127.0.0.1 at the given port and is used as the HTTP proxy (stubs/Proxy.cs): a plain proxy GET
+// serves search.yahoo.com, a CONNECT followed by TLS (with the given PKCS#12 certificate) serves
 // www.google.com. It searches a folder of text pages (first line the title) for every word of the
 // query and renders ten hits per page in the layout that PlagiarismCheckDLL's regex files parse.
 // Usage: SearchEngine.exe <port> <pages folder> <certificate.pfx> <password>
@@ -9,103 +9,23 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Security;
-using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 
 namespace SearchEngine
 {
     static class Program
     {
         static string pagesFolder;
-        static X509Certificate2 certificate;
 
         static void Main(string[] args)
         {
             pagesFolder = args[1];
-            certificate = new X509Certificate2(args[2], args[3]);
-            var listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
-            listener.Start();
-            Console.WriteLine("listening on 127.0.0.1:" + args[0]);
-            while (true)
-            {
-                TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => Serve(client)) { IsBackground = true }.Start();
-            }
+            Stubs.Proxy.Run(int.Parse(args[0]), new X509Certificate2(args[2], args[3]), "text/html", (method, url, body) => Render(url));
         }
 
-        static void Serve(TcpClient client)
-        {
-            try
-            {
-                using (client)
-                {
-                    Stream stream = client.GetStream();
-                    string[] request = ReadHead(stream);
-                    if (request[0] == "CONNECT")
-                    {
-                        Write(stream, "HTTP/1.1 200 Connection established\r\n\r\n");
-                        var tls = new SslStream(stream);
-                        tls.AuthenticateAsServer(certificate, false, System.Security.Authentication.SslProtocols.Tls12, false);
-                        stream = tls;
-                        request = ReadHead(stream);
-                        request[1] = "https://" + request[2] + request[1];
-                    }
-                    Console.WriteLine(request[0] + " " + request[1]);
-                    byte[] body = Encoding.UTF8.GetBytes(Render(new Uri(request[1])));
-                    Write(stream, "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-                    stream.Write(body, 0, body.Length);
-                    stream.Flush();
-                }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine("error: " + e.Message);
-            }
-        }
-
-        /// <summary>Reads the request line and headers; gives method, target and Host.</summary>
-        static string[] ReadHead(Stream stream)
-        {
-            var lines = new List<string>();
-            var line = new StringBuilder();
-            while (true)
-            {
-                int b = stream.ReadByte();
-                if (b < 0) break;
-                if (b == '\n')
-                {
-                    string text = line.ToString().TrimEnd('\r');
-                    line.Clear();
-                    if (text == "") break;
-                    lines.Add(text);
-                }
-                else line.Append((char)b);
-            }
-            string[] first = lines[0].Split(' ');
-            string host = lines.Skip(1).Where(l => l.StartsWith("Host:", StringComparison.OrdinalIgnoreCase)).Select(l => l.Substring(5).Trim()).FirstOrDefault();
-            return new[] { first[0], first[1], host };
-        }
-
-        static void Write(Stream stream, string text)
-        {
-            byte[] bytes = Encoding.ASCII.GetBytes(text);
-            stream.Write(bytes, 0, bytes.Length);
-        }
-
-        static string Query(Uri uri, string name)
-        {
-            foreach (string pair in uri.Query.TrimStart('?').Split('&'))
-            {
-                string[] nv = pair.Split(new[] { '=' }, 2);
-                if (nv[0] == name && nv.Length == 2)
-                    return Uri.UnescapeDataString(nv[1].Replace('+', ' '));
-            }
-            return "";
-        }
+        static string Query(Uri uri, string name) => Stubs.Proxy.Field(uri.Query.TrimStart('?'), name);
 
         static string Render(Uri uri)
         {
