@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using ProtoBuf;
 using Xunit;
 
@@ -59,8 +61,9 @@ namespace Tests
             Directory.CreateDirectory(fontFolder);
             File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(fontFolder, "DejaVuSans.ttf"));
             File.WriteAllText(Path.Combine(LanguageFolder, "de.utf-8.csv"),
-                "\"Main.ok.Text\",\"text\",\"Öffnen\"\r\n\"Main.path.Text\",\"text\",\"C:\\\\Daten\"\r\n" +
-                "\"Main.title.Font\",\"font\",\"DejaVu Sans,12,Bold|Italic,Point,0\"\r\n", Encoding.UTF8);
+                "\"Main.ok.Text\",\"text\",\"Öffnen\"\r\n\"Main.path.Text\",\"text\",\"C:\\\\Daten\"\r\n\r\n" +
+                "\"Main.title.Font\",\"font\",\"DejaVu Sans,12,Bold|Italic,Point,0\"\r\n" +
+                "\"Main.mono.Font\",\"font\",\"DejaVu Sans Mono,10.5,Regular,Point,0\"\r\n", Encoding.UTF8);
             File.WriteAllText(Path.Combine(LanguageFolder, "ru.windows-1251.csv"), "\"Main.ok.Text\",\"text\",\"Открыть\"\r\n", Encoding.GetEncoding(1251));
             LFHDLL.LFH.Init(LanguageFolder, fontFolder);
         }
@@ -78,6 +81,26 @@ namespace Tests
 
             LFHDLL.LFH.SetLanguage("ru");
             Assert.Equal("Открыть", LFHDLL.LFH.GetText("Main.ok.Text"));
+        }
+
+        [Fact]
+        public void RowsAfterABlankLineAndInstalledFontsWithADotSizeAreReadInAnyCulture()
+        {
+            LFHDLL.LFH.SetLanguage("de");
+            Assert.Equal("DejaVu Sans", LFHDLL.LFH.GetFont("Main.title.Font").FontFamily.Name);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                // DejaVu Sans Mono is installed, but not in the private font folder.
+                var font = LFHDLL.LFH.GetFont("Main.mono.Font");
+                Assert.Equal("DejaVu Sans Mono", font.FontFamily.Name);
+                Assert.Equal(10.5f, font.Size);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

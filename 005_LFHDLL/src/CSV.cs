@@ -155,6 +155,8 @@ namespace LFHDLL
                 if ((temp = reader.ReadLine()) != null)
                 {
                     row += temp;
+                    // A blank line between rows is passed over, so it does not end the file.
+                    if (row.Length == 0) continue;
                     // A file ending with an unbalanced quote reads to the end and then returns
                     // null.
                     if (row.Count(ss => ss == '\"') % 2 != 0) { row += "\r\n"; continue; }

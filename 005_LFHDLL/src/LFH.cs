@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -147,8 +148,8 @@ namespace LFHDLL
                 //找字体
                 foreach (FontFamily fam in PrivateFontCollection.Families)
                 {
-                    // Only families from the private collection are matched; with no match
-                    // fontFamily stays null and the Font constructor throws.
+                    // A family from the private collection wins; with no match the family is
+                    // looked up by name among the installed fonts.
                     if (fam.Name == fs[0])
                     {
                         fontFamily = fam;
@@ -162,7 +163,9 @@ namespace LFHDLL
                     st |= (FontStyle)Enum.Parse(typeof(FontStyle), ss[i]);
                 GraphicsUnit gn = (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), fs[3]);
                 int charset = int.Parse(fs[4]);
-                font = new Font(fontFamily, float.Parse(fs[1]), st,gn, (byte)charset);
+                // A comma separates the fields, so the size has a dot whatever the culture, e.g. "10.5".
+                float size = float.Parse(fs[1], CultureInfo.InvariantCulture);
+                font = fontFamily == null ? new Font(fs[0], size, st, gn, (byte)charset) : new Font(fontFamily, size, st, gn, (byte)charset);
                 return font;
             }
 
