@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -92,6 +93,31 @@ namespace Tests
             var folders = LanguageFolderWith("de.csv", "\"Main.ok.Text\",\"text\",\"Öffnen\"\r\n", "fr.csv", "\"Main.ok.Text\",\"text\",\"Ouvrir\"\r\n");
             Assert.Equal("Ouvrir", Isolation.Run(RestoreAfterChoosing, folders[0], folders[1]));
             Assert.Equal("fr:Ouvrir", Isolation.Run(RestoreSaved, folders[0], folders[1]));
+
+            // A saved name with a trailing newline is still found; one with no file gives the default.
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Language.lang"), "fr\r\n");
+            Assert.Equal("fr:Ouvrir", Isolation.Run(RestoreSaved, folders[0], folders[1]));
+            File.WriteAllText(Path.Combine(Application.StartupPath, "Language.lang"), "gone");
+            Assert.Contains((string)Isolation.Run(RestoreSaved, folders[0], folders[1]), new[] { "de:Öffnen", "fr:Ouvrir" });
+        }
+
+        static void FontUnderACommaCulture()
+        {
+            var input = Isolation.Input;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string row = LFHDLL.CSV.ArrayToRow("Demo.Form1.Font", "font", LanguageItem.FontToString(new System.Drawing.Font("DejaVu Sans", 10.5f, System.Drawing.FontStyle.Bold)));
+            File.WriteAllText(Path.Combine((string)input[0], "de.csv"), row + "\r\n");
+            MultilingualManager.Init((string)input[0], (string)input[1]);
+            MultilingualManager.SetLanguage("de");
+            var font = MultilingualManager.GetFont("Demo.Form1.Font");
+            Isolation.Output(row + " " + font.Size.ToString(CultureInfo.InvariantCulture) + " " + font.Style);
+        }
+
+        [Fact]
+        public void FontSizesAreWrittenAndReadWithADotWhereTheCultureUsesAComma()
+        {
+            var folders = LanguageFolderWith();
+            Assert.Equal("\"Demo.Form1.Font\",\"font\",\"DejaVu Sans,10.5,Bold,Point\" 10.5 Bold", Isolation.Run(FontUnderACommaCulture, folders[0], folders[1]));
         }
    
         /// <summary>
@@ -120,17 +146,18 @@ namespace Tests
             return timer;
         }
 
-        // Mono reads the code's Windows font folder as a folder of that literal name here.
-        internal static void WindowsFontFolder()
+        // BuildFile copies fonts from the system's font folder, which Mono takes as ~/.fonts.
+        internal static void SystemFontFolder()
         {
-            Directory.CreateDirectory(@"C:\Windows\fonts");
-            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(@"C:\Windows\fonts", "DejaVuSans.ttf"), true);
+            string fonts = Environment.GetFolderPath(Environment.SpecialFolder.Fonts);
+            Directory.CreateDirectory(fonts);
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(fonts, "DejaVuSans.ttf"), true);
         }
 
         static void Build()
         {
             var input = Isolation.Input;
-            WindowsFontFolder();
+            SystemFontFolder();
             MultilingualManager.Init((string)input[0], (string)input[1]);
             var forms = new Dictionary<string, object[]> { { "Demo", new object[] { new DemoForm() } } };
             var files = new List<string>();

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Globalization;
 
 namespace Multilingual
 {
@@ -59,10 +60,11 @@ namespace Multilingual
         /// </summary>
         public static string FontToString(Font font)
         {
-            // Produces four comma-separated fields: family, size, style and unit. Style flags are
-            // joined with "|" so a combined style such as Bold and Italic stays one field.
+            // Produces four comma-separated fields: family, size (with a dot, e.g. 10.5), style and
+            // unit. Style flags are joined with "|" so a combined style such as Bold and Italic stays
+            // one field.
             return font.FontFamily.Name + ","
-                    + font.Size.ToString() + ","
+                    + font.Size.ToString(CultureInfo.InvariantCulture) + ","
                     + font.Style.ToString().Replace(",", "|")
                     + "," + font.Unit.ToString();
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -129,12 +130,12 @@ namespace Multilingual
             {
                 try
                 {
-                    // The file content is used as-is, so a trailing newline or a name with no
-                    // matching CSV makes the dictionary lookup below throw KeyNotFoundException.
-                    newLanguageName = File.ReadAllText(Path.Combine(Application.StartupPath, "Language.lang"), Encoding.UTF8);
+                    // Surrounding white space such as a trailing newline is dropped, and a name with
+                    // no matching CSV falls through to the default.
+                    newLanguageName = File.ReadAllText(Path.Combine(Application.StartupPath, "Language.lang"), Encoding.UTF8).Trim();
                 }
                 catch { }
-                if (newLanguageName == null)
+                if (newLanguageName == null || !LanguagePathMapping.ContainsKey(newLanguageName))
                 {
                     if (CurrentLanguageName == null)
                     {
@@ -197,9 +198,8 @@ namespace Multilingual
                 GraphicsUnit unit = (GraphicsUnit)Enum.Parse(typeof(GraphicsUnit), ps[3]);
                 float emSize = 0;
                 
-                // float.TryParse uses the current culture, so a size written with a dot may fail
-                // to parse where the decimal separator is a comma.
-                if (!float.TryParse(ps[1], out emSize))
+                // The size is written with a dot whatever the culture, as FontToString does.
+                if (!float.TryParse(ps[1], NumberStyles.Float, CultureInfo.InvariantCulture, out emSize))
                     return null;
 
                 FontFamily fontFamily = null;
@@ -444,10 +444,10 @@ namespace Multilingual
                     }
                 }
             }
-            // Installed fonts are scanned from the fixed Windows font folder, only .ttf and .ttc,
-            // and each file's first family name maps to its path; the first file wins for a
-            // repeated family.
-            string[] fontFilePaths = Directory.GetFiles(@"C:\Windows\fonts").Where(ss => Path.GetExtension(ss) == ".ttf" || Path.GetExtension(ss) == ".ttc").ToArray();
+            // Installed fonts are scanned from the system's font folder, only .ttf and .ttc in any
+            // letter case, and each file's first family name maps to its path; the first file wins
+            // for a repeated family.
+            string[] fontFilePaths = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).Where(ss => Path.GetExtension(ss).ToLower() == ".ttf" || Path.GetExtension(ss).ToLower() == ".ttc").ToArray();
             var fontNameToFilePathMapping = new Dictionary<string, string>();
             foreach (string fontFilePath in fontFilePaths)
             {
@@ -455,6 +455,7 @@ namespace Multilingual
                 p.AddFontFile(fontFilePath);
                 if (!fontNameToFilePathMapping.ContainsKey(p.Families[0].Name))
                     fontNameToFilePathMapping.Add(p.Families[0].Name, fontFilePath);
+                p.Dispose();
             }
             fontFilePaths = fontNameToFilePathMapping.Where(ss => fonts.Contains(ss.Key)).Select(ss => ss.Value).ToArray();
             foreach (string fontFilePath in fontFilePaths)
