@@ -5,8 +5,8 @@ using Multilingual;
 namespace Multilingual_DotNetBar2.DotNetBar
 {
     /// <summary>
-    /// Adapter for a PageSliderPage, where only the font is translated. Any child controls are not
-    /// reported.
+    /// Adapter for a PageSliderPage, where only the font is translated. Its child controls are
+    /// reported so they are translated in turn.
     /// </summary>
     public class MultilingualPageSliderPage : IMultilingualControl
     {
@@ -22,9 +22,13 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
         public object[] Controls(object control, string baseName)
         {
-            // Null marks that there are no children. The engine does not walk into this page's
-            // contents.
-            return null;
+            PageSliderPage page = (PageSliderPage)control;
+            object[] array = new object[page.Controls.Count];
+            for (int i = 0; i < array.Length; i++)
+            {
+                array[i] = page.Controls[i];
+            }
+            return array;
         }
 
         public List<LanguageItem> LanguageItems(object control, string baseName)
