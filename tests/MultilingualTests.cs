@@ -139,7 +139,7 @@ namespace Tests
                         ((Button)open.Controls[ok ? "buttonOK" : "buttonCancel"]).PerformClick();
                     }
                     else if (open.Modal)
-                        open.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+                        (open.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Cancel) ?? open.Controls.OfType<Button>().First()).PerformClick();
                 }
             };
             timer.Start();

@@ -138,6 +138,14 @@ namespace Tests
             using (var form = new FormSolmevanLogin())
             {
                 Assert.Equal("ann@example.org", Field<string>(form, "email"));
+
+                // A failed attempt reloads the page, and the next redirect's code must start a new login.
+                form.Show();
+                form.GetType().GetField("code", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "first");
+                using (MultilingualTests.DialogDriver(false))
+                    form.GetType().GetMethod("Error", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { "(101) Account or password error, login failed." });
+                Assert.Equal("", Field<string>(form, "code"));
+                Close(form);
             }
             System.IO.File.WriteAllText(Application.StartupPath + "\\user.inf", "not|stored");
             using (var form = new FormSolmevanLogin())

@@ -37,6 +37,8 @@ namespace ProductValidation
             }
             // Subscribed before Navigate so that the first page load is handled.
             this.webBrowser1.DocumentCompleted += WebBrowser1_DocumentCompleted;
+            // Each new document needs its own handlers, so a navigation clears bindevent.
+            this.webBrowser1.Navigated += (sender, e) => this.bindevent = false;
             this.webBrowser1.Navigate("https://passport.auth.example/oauth.html?client_id=<CLIENT_ID>&redirect_uri=" + Uri.EscapeDataString("http://license.service.example/load.html"));
         }
 
@@ -57,8 +59,8 @@ namespace ProductValidation
             }
             else
             {
-                // Handlers are attached once per loaded document; Error clears bindevent so the
-                // reloaded page is bound again.
+                // Handlers are attached once per loaded document; a navigation clears bindevent so
+                // the new page is bound again.
                 if (!this.bindevent)
                 {
                     if (this.webBrowser1.Document != null)
@@ -391,8 +393,8 @@ namespace ProductValidation
         }
 
         /// <summary>
-        /// Shows the error on the UI thread, then reloads the sign-in page with bindevent cleared
-        /// so the user can try again.
+        /// Shows the error on the UI thread, then reloads the sign-in page with bindevent and code
+        /// cleared so the user can try again.
         /// </summary>
         private void Error(string error)
         {
@@ -400,6 +402,7 @@ namespace ProductValidation
             {
                 MessageBox.Show(this, error, "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bindevent = false;
+                code = "";
                 this.webBrowser1.Navigate("https://passport.auth.example/oauth.html?client_id=<CLIENT_ID>&redirect_uri=" + Uri.EscapeDataString("http://license.service.example/load.html"));
             }));
         }

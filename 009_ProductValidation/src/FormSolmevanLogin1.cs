@@ -182,7 +182,7 @@ namespace ProductValidation
             this.ActiveControl = null;
 
             string name = txtName.Text.Trim();
-            string pwd = txtPwd.Text.Trim();
+            string pwd = txtPwd.Text;
 
             try
             {

@@ -149,7 +149,7 @@ namespace ProductValidation
             this.ActiveControl = null;
             
             var name = txtName.Text.Trim();
-            var pwd = txtPwd.Text.Trim();
+            var pwd = txtPwd.Text;
 
             try
             {

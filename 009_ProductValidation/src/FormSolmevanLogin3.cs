@@ -149,7 +149,7 @@ namespace ProductValidation
             labError.Text = "";
             this.ActiveControl = null;
             string name = txtName.Text.Trim();
-            string pwd = txtPwd.Text.Trim();
+            string pwd = txtPwd.Text;
 
             try
             {
