@@ -104,12 +104,14 @@ namespace Tests
         static void FontUnderACommaCulture()
         {
             var input = Isolation.Input;
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             string row = LFHDLL.CSV.ArrayToRow("Demo.Form1.Font", "font", LanguageItem.FontToString(new System.Drawing.Font("DejaVu Sans", 10.5f, System.Drawing.FontStyle.Bold)));
             File.WriteAllText(Path.Combine((string)input[0], "de.csv"), row + "\r\n");
             MultilingualManager.Init((string)input[0], (string)input[1]);
             MultilingualManager.SetLanguage("de");
             var font = MultilingualManager.GetFont("Demo.Form1.Font");
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             Isolation.Output(row + " " + font.Size.ToString(CultureInfo.InvariantCulture) + " " + font.Style);
         }
 
