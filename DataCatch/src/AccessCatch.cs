@@ -8,7 +8,7 @@ namespace DataCatch
     /// <summary>
     /// Reads an Access database file through Jet OLE DB; init must be called before anything else.
     /// </summary>
-    public class AccessCatch : DataCatch.BaseDataCatch
+    public class AccessCatch : BaseDataCatch
     {
         private string connString;
 
@@ -78,7 +78,7 @@ namespace DataCatch
             int ii = 0;
             foreach (DataColumn dci in dc)
             {
-                colName[ii] = dci.ColumnName.ToString();
+                colName[ii] = dci.ColumnName;
                 ii++;
             }
             return colName;
@@ -87,11 +87,11 @@ namespace DataCatch
         {
             try
             {
-                DataSet dsc = new DataSet();
-                OleDbDataAdapter myco = new OleDbDataAdapter(sql, connString);
+                DataSet dataSet = new DataSet();
+                OleDbDataAdapter adapter = new OleDbDataAdapter(sql, connString);
                 // The rows come back in the table ImportTable.
-                myco.Fill(dsc, "ImportTable");
-                return dsc;
+                adapter.Fill(dataSet, "ImportTable");
+                return dataSet;
             }
             catch
             {

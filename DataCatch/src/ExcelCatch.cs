@@ -9,7 +9,7 @@ namespace DataCatch
     /// Reads an Excel workbook through Jet OLE DB; every member needs init to have been called
     /// first.
     /// </summary>
-    public class ExcelCatch : DataCatch.BaseDataCatch
+    public class ExcelCatch : BaseDataCatch
     {
         private string connString;
 
@@ -81,7 +81,7 @@ namespace DataCatch
             int ii = 0;
             foreach (DataColumn dci in dc)
             {
-                colName[ii] = dci.ColumnName.ToString();
+                colName[ii] = dci.ColumnName;
                 ii++;
             }
             return colName;
@@ -90,12 +90,12 @@ namespace DataCatch
         {
             try
             {
-                DataSet dsc = new DataSet();
-                OleDbDataAdapter myco = new OleDbDataAdapter(sql, connString);
+                DataSet dataSet = new DataSet();
+                OleDbDataAdapter adapter = new OleDbDataAdapter(sql, connString);
                 // Rows land in a table called ImportTable, which callers read from the returned
                 // set.
-                myco.Fill(dsc, "ImportTable");
-                return dsc;
+                adapter.Fill(dataSet, "ImportTable");
+                return dataSet;
             }
             catch
             {
