@@ -33,10 +33,9 @@ namespace PlagiarismCheckDLL
             // gives start=0, page 3 gives start=20. A non-numeric searchNum throws here.
             string url = "https://www.google.com/search?q=" + searchContent + "&start=" + (int.Parse(searchNum.ToString()) * 10 - 10) + "&hl=en";
             string retStr = CheckConten.htmlGet(url, proxy);
-            Encoding encodeType = Encoding.Default;
             // Re-encodes the page text with the system default code page and reads those bytes as
             // UTF-8; the result depends on the machine's code page.
-            byte[] bytes = encodeType.GetBytes(retStr);
+            byte[] bytes = Encoding.Default.GetBytes(retStr);
             retStr = Encoding.UTF8.GetString(bytes);
             DataTable dt = Analysis.GetGroupResult("google", new string[] { "title", "introduce", "href" }, retStr);
             for (int i = 0; i < dt.Rows.Count; i++)

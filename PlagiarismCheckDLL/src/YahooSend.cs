@@ -29,11 +29,10 @@ namespace PlagiarismCheckDLL
             searchContent = searchContent.Replace(" ", "+");
             // Yahoo's b parameter is a one-based hit index, ten per page: page 1 gives b=1, page 3
             // gives b=21.
-            int i = int.Parse(searchNum.ToString()) * 10 - 9;
-            string url = "http://search.yahoo.com/search?p=" + searchContent + "&b=" + i;
+            int firstHit = int.Parse(searchNum.ToString()) * 10 - 9;
+            string url = "http://search.yahoo.com/search?p=" + searchContent + "&b=" + firstHit;
             string retStr = CheckConten.htmlGet(url, proxy);
-            Encoding encodeType = Encoding.Default;
-            byte[] bytes = encodeType.GetBytes(retStr);
+            byte[] bytes = Encoding.Default.GetBytes(retStr);
             retStr = Encoding.UTF8.GetString(bytes);
             DataTable dt = Analysis.GetGroupResult("yahoo", new string[] { "title", "introduce", "href" }, retStr);
             for (int j = 0; j < dt.Rows.Count; j++)
