@@ -15,13 +15,13 @@ namespace CymeNix
             _myObj.myObject = myObj;
             _myObj.filepath = path;
             _myObj.desKey = desStr;
-            _myObj.rett = 0;
+            _myObj.status = 0;
             _myObj.err = "";
-            Thread mainTd = new Thread(ThreadToSerialize<T>);
-            mainTd.Start(_myObj);
-            while (_myObj.rett == 0) Application.DoEvents();
+            Thread worker = new Thread(ThreadToSerialize<T>);
+            worker.Start(_myObj);
+            while (_myObj.status == 0) Application.DoEvents();
             Thread.Sleep(200);
-            if (_myObj.rett == 1)
+            if (_myObj.status == 1)
                 return true;
             else
                 return false;
@@ -33,14 +33,14 @@ namespace CymeNix
             _myObj.myObject = myObj;
             _myObj.filepath = path;
             _myObj.desKey = desStr;
-            _myObj.rett = 0;
+            _myObj.status = 0;
             _myObj.err = "";
             err = "";
-            Thread mainTd = new Thread(ThreadToSerialize<T>);
-            mainTd.Start(_myObj);
-            while (_myObj.rett == 0) Application.DoEvents();
+            Thread worker = new Thread(ThreadToSerialize<T>);
+            worker.Start(_myObj);
+            while (_myObj.status == 0) Application.DoEvents();
             Thread.Sleep(200);
-            if (_myObj.rett == 1)
+            if (_myObj.status == 1)
                 return true;
             else
             {
@@ -65,12 +65,12 @@ namespace CymeNix
                     cs.Close();
                     fileStream.Close();
                 }
-                _myObj.rett = 1;
+                _myObj.status = 1;
             }
             catch (Exception e)
             {
                 _myObj.err = e.Message;
-                _myObj.rett = -1;
+                _myObj.status = -1;
             }
         }
 
@@ -80,13 +80,13 @@ namespace CymeNix
             _myObj.myObject = null;
             _myObj.filepath = path;
             _myObj.desKey = desStr;
-            _myObj.rett = 0;
+            _myObj.status = 0;
             _myObj.err = "";
-            Thread mainTd = new Thread(ThreadToDeserialize<T>);
-            mainTd.Start(_myObj);
-            while (_myObj.rett == 0) Application.DoEvents();
+            Thread worker = new Thread(ThreadToDeserialize<T>);
+            worker.Start(_myObj);
+            while (_myObj.status == 0) Application.DoEvents();
             Thread.Sleep(200);
-            if (_myObj.rett == 1)
+            if (_myObj.status == 1)
                 return (T)_myObj.myObject;
             else
                 return default(T);
@@ -98,14 +98,14 @@ namespace CymeNix
             _myObj.myObject = null;
             _myObj.filepath = path;
             _myObj.desKey = desStr;
-            _myObj.rett = 0;
+            _myObj.status = 0;
             _myObj.err = "";
             err = "";
-            Thread mainTd = new Thread(ThreadToDeserialize<T>);
-            mainTd.Start(_myObj);
-            while (_myObj.rett == 0) Application.DoEvents();
+            Thread worker = new Thread(ThreadToDeserialize<T>);
+            worker.Start(_myObj);
+            while (_myObj.status == 0) Application.DoEvents();
             Thread.Sleep(200);
-            if (_myObj.rett == 1)
+            if (_myObj.status == 1)
                 return (T)_myObj.myObject;
             else
             {
@@ -130,12 +130,12 @@ namespace CymeNix
                     cs.Close();
                     fileStream.Close();
                 }
-                _myObj.rett = 1;
+                _myObj.status = 1;
             }
             catch (Exception e)
             {
                 _myObj.err = e.Message;
-                _myObj.rett = -1;
+                _myObj.status = -1;
             }
         }
     }
@@ -145,7 +145,7 @@ namespace CymeNix
         public object myObject;
         public string filepath = null;
         public string desKey;
-        public int rett = 0;
+        public int status = 0;
         public string err = "";
     }
 
@@ -154,7 +154,7 @@ namespace CymeNix
         public object myObject;
         public string filepath = null;
         public string desKey;
-        public int rett = 0;
+        public int status = 0;
         public string err = "";
     }
 }
