@@ -23,40 +23,40 @@ namespace MarketAnalysis
         private static void MatchHTML(string htm, bool group, List<RegularExpressionNode> regs, Dictionary<string, List<string>> result)
         {
             string htmTemp;
-            foreach (RegularExpressionNode Ren in regs)
+            foreach (RegularExpressionNode node in regs)
             {
                 htmTemp = htm;
-                if (Ren.IsReplace)
+                if (node.IsReplace)
                 {
-                    htmTemp = Regex.Replace(htmTemp, Ren.Expression, Ren.ReplaceString, Ren.RegexOptions);
-                    if (Ren.NextRegularExpressionNodes.Count > 0)
-                        MatchHTML(htmTemp, group, Ren.NextRegularExpressionNodes, result);
+                    htmTemp = Regex.Replace(htmTemp, node.Expression, node.ReplaceString, node.RegexOptions);
+                    if (node.NextRegularExpressionNodes.Count > 0)
+                        MatchHTML(htmTemp, group, node.NextRegularExpressionNodes, result);
                     else
                     {
-                        if (result.ContainsKey(Ren.Attr)) result[Ren.Attr].Add(htmTemp);
+                        if (result.ContainsKey(node.Attr)) result[node.Attr].Add(htmTemp);
                     }
                 }
                 else
                 {
-                    MatchCollection mc = Regex.Matches(htmTemp, Ren.Expression, Ren.RegexOptions);
+                    MatchCollection mc = Regex.Matches(htmTemp, node.Expression, node.RegexOptions);
                     if (mc.Count > 0)
                     {
                         for (int i = 0; i < mc.Count; i++)
                         {
-                            if (Ren.NextRegularExpressionNodes.Count > 0)
+                            if (node.NextRegularExpressionNodes.Count > 0)
                             {
-                                if (Ren.IsUseMatchStringRecursive)
+                                if (node.IsUseMatchStringRecursive)
                                 {
-                                    MatchHTML(mc[i].Value, group, Ren.NextRegularExpressionNodes, result);
+                                    MatchHTML(mc[i].Value, group, node.NextRegularExpressionNodes, result);
                                 }
                                 else
                                 {
-                                    MatchHTML(htmTemp, group, Ren.NextRegularExpressionNodes, result);
+                                    MatchHTML(htmTemp, group, node.NextRegularExpressionNodes, result);
                                 }
                             }
                             else
                             {
-                                result[Ren.Attr].Add(mc[i].Value);
+                                result[node.Attr].Add(mc[i].Value);
                             }
                         }
                     }
@@ -64,9 +64,9 @@ namespace MarketAnalysis
                     {
                         if (group)
                         {
-                            if (Ren.Attr != null)
+                            if (node.Attr != null)
                             {
-                                string[] cx = Ren.Attr.Split('|');
+                                string[] cx = node.Attr.Split('|');
                                 foreach (string s in cx)
                                     if (result.ContainsKey(s)) result[s].Add(null);
                             }
@@ -89,7 +89,7 @@ namespace MarketAnalysis
                 foreach (string s in xmlName)
                     url += s + "|||||";
                 url = url.Substring(0, url.Length - 5);
-                string string_;
+                string xml;
                 string[] strFiles = new string[xmlName.Length];
                 string line = new DownLoadXml().ThreadDownLoad(url, timeOut);
                 if (line == null || (strFiles = StringSplit(line, "|||||")).Length != xmlName.Length)
@@ -107,8 +107,8 @@ namespace MarketAnalysis
                 }
                 for (int i = 0; i < strFiles.Length; i++)
                 {
-                    string_ = Decrypt(strFiles[i], "PLACEHLD");
-                    XElement root = XDocument.Parse(string_).Root;
+                    xml = Decrypt(strFiles[i], "PLACEHLD");
+                    XElement root = XDocument.Parse(xml).Root;
                     RegexList.Add(xmlName[i], XmlToObject(root.Elements(), new List<RegularExpressionNode>()));
                 }
             }
@@ -162,10 +162,10 @@ namespace MarketAnalysis
             }
             catch
             {
-                string string_="分组失败：\r\n";
+                string message="分组失败：\r\n";
                 foreach (string s in attrs)
-                    string_+="["+s+"找到个数:"+temp[s].Count+"]\r\n";
-                throw new Exception(string_);
+                    message+="["+s+"找到个数:"+temp[s].Count+"]\r\n";
+                throw new Exception(message);
             }
             return result;
         }
@@ -173,8 +173,8 @@ namespace MarketAnalysis
 
         private static void LoadRegexOptions()
         {
-            RegexOptions[] Ops = (RegexOptions[])Enum.GetValues(typeof(RegexOptions));
-            foreach (RegexOptions op in Ops)
+            RegexOptions[] allOptions = (RegexOptions[])Enum.GetValues(typeof(RegexOptions));
+            foreach (RegexOptions op in allOptions)
             {
                 RegexOptionsDic.Add(op.ToString(), op);
             }
@@ -187,10 +187,10 @@ namespace MarketAnalysis
         {
             if (elements.Count() > 0)
             {
-                RegularExpressionNode Ren;
+                RegularExpressionNode node;
                 foreach (XElement xe in elements)
                 {
-                    Ren = new RegularExpressionNode();
+                    node = new RegularExpressionNode();
                     foreach (XAttribute xa in xe.Attributes())
                     {
                         if (AttrString.IndexOf(xa.Name.LocalName) == -1)
@@ -199,15 +199,15 @@ namespace MarketAnalysis
                         }
                         if (xa.Name.LocalName.Equals("exp"))
                         {
-                            Ren.Expression = xa.Value;
+                            node.Expression = xa.Value;
                         }
                         else if (xa.Name.LocalName.Equals("str"))
                         {
-                            Ren.ReplaceString = xa.Value;
+                            node.ReplaceString = xa.Value;
                         }
                         else if (xa.Name.LocalName.Equals("rep"))
                         {
-                            Ren.IsReplace = bool.Parse(xa.Value);
+                            node.IsReplace = bool.Parse(xa.Value);
                         }
                         else if (xa.Name.LocalName.Equals("rop"))
                         {
@@ -216,30 +216,30 @@ namespace MarketAnalysis
                             {
                                 if (i == 0)
                                 {
-                                    Ren.RegexOptions = RegexOptionsDic[ops[i]];
+                                    node.RegexOptions = RegexOptionsDic[ops[i]];
                                 }
                                 else
                                 {
-                                    Ren.RegexOptions = Ren.RegexOptions | RegexOptionsDic[ops[i]];
+                                    node.RegexOptions = node.RegexOptions | RegexOptionsDic[ops[i]];
                                 }
                             }
 
                         }
                         else if (xa.Name.LocalName.Equals("attr"))
                         {
-                            Ren.Attr = xa.Value;
+                            node.Attr = xa.Value;
                         }
                         else
                         {
-                            Ren.IsUseMatchStringRecursive = bool.Parse(xa.Value);
+                            node.IsUseMatchStringRecursive = bool.Parse(xa.Value);
                         }
                     }
-                    if (Ren.Expression == null)
+                    if (node.Expression == null)
                     {
                         throw new Exception("没有找到正则表达式属性：" + xe.ToString());
                     }
-                    list.Add(Ren);
-                    XmlToObject(xe.Elements(), Ren.NextRegularExpressionNodes);
+                    list.Add(node);
+                    XmlToObject(xe.Elements(), node.NextRegularExpressionNodes);
                 }
             }
             return list;
