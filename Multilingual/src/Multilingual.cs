@@ -182,7 +182,7 @@ namespace Multilingual
         /// "Arial,9,Bold|Italic,Point" gives Arial 9pt bold italic. Fewer than four parts or a bad
         /// size gives null, but an unknown style or unit name throws from Enum.Parse.
         /// </summary>
-        public static System.Drawing.Font GetFont(string key)
+        public static Font GetFont(string key)
         {
             if (TextMapping.ContainsKey(key))
             {
@@ -260,24 +260,24 @@ namespace Multilingual
                 }
                 IMultilingualControl multilingualControl = ControlMapping[controlType];
                 multilingualControl.Change(control, baseName);
-                object[] controls1 = multilingualControl.Controls(control, baseName);
+                object[] children = multilingualControl.Controls(control, baseName);
                 // A null child list also skips the IMultilingualUserControl extras, so those are
                 // only merged for adapters that return children.
-                if (controls1 == null)
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
-                Apply(baseName + "." + multilingualControl.Name(control), controls1);
+                Apply(baseName + "." + multilingualControl.Name(control), children);
             }
         }
 
@@ -291,8 +291,8 @@ namespace Multilingual
                 return;
             // The cast throws InvalidCastException if the object does not implement
             // IMultilingualForm.
-            IMultilingualForm form1 = (IMultilingualForm)form;
-            object[] controls = form1.MultilingualControls();
+            IMultilingualForm multilingualForm = (IMultilingualForm)form;
+            object[] controls = multilingualForm.MultilingualControls();
             if (controls == null)
                 return;
 
@@ -314,22 +314,22 @@ namespace Multilingual
                 }
                 IMultilingualControl multilingualControl = ControlMapping[controlType];
                 multilingualControl.Change(control, baseName);
-                object[] controls1 = multilingualControl.Controls(control, baseName);
-                if (controls1 == null)
+                object[] children = multilingualControl.Controls(control, baseName);
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
-                Apply(baseName + "." + multilingualControl.Name(control), controls1);
+                Apply(baseName + "." + multilingualControl.Name(control), children);
                 baseName = baseName + "." + multilingualControl.Name(control);
             }
 
@@ -347,22 +347,22 @@ namespace Multilingual
                 }
                 IMultilingualControl multilingualControl = ControlMapping[controlType];
                 multilingualControl.Change(control, baseName);
-                object[] controls1 = multilingualControl.Controls(control, baseName);
-                if (controls1 == null)
+                object[] children = multilingualControl.Controls(control, baseName);
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
-                Apply(baseName + "." + multilingualControl.Name(control), controls1);
+                Apply(baseName + "." + multilingualControl.Name(control), children);
             }
         }
 
@@ -376,24 +376,24 @@ namespace Multilingual
             if (forms == null)
                 return;
             Dictionary<string, LanguageItem> langItems = new Dictionary<string, LanguageItem>();
-            foreach (KeyValuePair<string, object[]> ss1 in forms)
+            foreach (KeyValuePair<string, object[]> formGroup in forms)
             {
-                foreach (object form in ss1.Value)  
+                foreach (object form in formGroup.Value)  
                 {
-                    IMultilingualForm form1 = (IMultilingualForm)form;
-                    object[] controls = form1.MultilingualControls();
+                    IMultilingualForm multilingualForm = (IMultilingualForm)form;
+                    object[] controls = multilingualForm.MultilingualControls();
                     if (controls == null)
                     {
                         continue;
                     }
-                    BuildFile(langItems, ss1.Key, controls);
+                    BuildFile(langItems, formGroup.Key, controls);
                 }
             }
 
-            string currentLanguaged = Path.Combine(LanguageFolder, language + ".csv");
-            if (File.Exists(currentLanguaged))
+            string languageFile = Path.Combine(LanguageFolder, language + ".csv");
+            if (File.Exists(languageFile))
             {
-                using (CSV csv = new CSV(currentLanguaged, Encoding.UTF8, true))
+                using (CSV csv = new CSV(languageFile, Encoding.UTF8, true))
                 {
                     string[] row = csv.ReadLine();
                     while (row != null)
@@ -421,8 +421,8 @@ namespace Multilingual
 
             // The CSV writer appends, and the file's old rows are already merged above, so it is
             // written afresh.
-            File.Delete(currentLanguaged);
-            using (CSV csv = new CSV(currentLanguaged, Encoding.UTF8, false))
+            File.Delete(languageFile);
+            using (CSV csv = new CSV(languageFile, Encoding.UTF8, false))
             {
                 foreach (KeyValuePair<string, LanguageItem> ss in langItems)
                 {
@@ -468,11 +468,11 @@ namespace Multilingual
             // Every other file in the language folder is synced; keys present here keep their
             // translated row, new keys get this language's value as a placeholder, and keys no
             // longer present are removed.
-            string[] otherlanguageds = Directory.GetFiles(LanguageFolder).Where(ss => ss != currentLanguaged).ToArray();
-            foreach (string otherlanguagedFilePath in otherlanguageds)
+            string[] otherLanguageFiles = Directory.GetFiles(LanguageFolder).Where(ss => ss != languageFile).ToArray();
+            foreach (string otherLanguageFile in otherLanguageFiles)
             {
                 Dictionary<string, string> rows = new Dictionary<string, string>();
-                using (CSV csv = new CSV(otherlanguagedFilePath, Encoding.UTF8, true))
+                using (CSV csv = new CSV(otherLanguageFile, Encoding.UTF8, true))
                 {
                     string[] vs = csv.ReadLine();
                     while (vs != null)
@@ -509,7 +509,7 @@ namespace Multilingual
 
                 // Rows are written raw because they were already encoded by ArrayToRow or rebuilt
                 // from it.
-                using (StreamWriter sw = new StreamWriter(otherlanguagedFilePath, false, Encoding.UTF8))
+                using (StreamWriter sw = new StreamWriter(otherLanguageFile, false, Encoding.UTF8))
                 {
                     foreach (KeyValuePair<string, string> s in rows)
                     {
@@ -572,23 +572,23 @@ namespace Multilingual
                     }
                 }
 
-                object[] controls1 = multilingualControl.Controls(control, baseName);
-                if (controls1 == null)
+                object[] children = multilingualControl.Controls(control, baseName);
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
 
-                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), controls1);
+                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), children);
                 baseName = baseName + "." + multilingualControl.Name(control);
             }
 
@@ -624,23 +624,23 @@ namespace Multilingual
                     }
                 }
 
-                object[] controls1 = multilingualControl.Controls(control, baseName);
-                if (controls1 == null)
+                object[] children = multilingualControl.Controls(control, baseName);
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
 
-                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), controls1);
+                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), children);
             }
         }
 
@@ -686,23 +686,23 @@ namespace Multilingual
                     }
                 }
 
-                object[] controls1 = multilingualControl.Controls(control, baseName);
-                if (controls1 == null)
+                object[] children = multilingualControl.Controls(control, baseName);
+                if (children == null)
                     continue;
                 if (control is IMultilingualUserControl)
                 {
-                    IMultilingualUserControl control1 = (IMultilingualUserControl)control;
-                    object[] controls2 = control1.MultilingualControls();
-                    if (controls2 != null)
+                    IMultilingualUserControl userControl = (IMultilingualUserControl)control;
+                    object[] extraChildren = userControl.MultilingualControls();
+                    if (extraChildren != null)
                     {
-                        object[] tmp = new object[controls1.Length + controls2.Length];
-                        controls1.CopyTo(tmp, 0);
-                        controls2.CopyTo(tmp, controls1.Length);
-                        controls1 = tmp;
+                        object[] tmp = new object[children.Length + extraChildren.Length];
+                        children.CopyTo(tmp, 0);
+                        extraChildren.CopyTo(tmp, children.Length);
+                        children = tmp;
                     }
                 }
 
-                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), controls1);
+                BuildFiles(langItems, baseName + "." + multilingualControl.Name(control), children);
             }
         }
     }

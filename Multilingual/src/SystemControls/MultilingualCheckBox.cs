@@ -12,14 +12,14 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            CheckBox CheckBox = (CheckBox)control;
+            CheckBox checkBox = (CheckBox)control;
 
             // Key form is baseName.Name.Text. A missing entry leaves the current text.
-            string text = MultilingualManager.GetText(baseName + "." + CheckBox.Name + ".Text");
-            if (text != null) CheckBox.Text = text;
+            string text = MultilingualManager.GetText(baseName + "." + checkBox.Name + ".Text");
+            if (text != null) checkBox.Text = text;
             
-            Font font = MultilingualManager.GetFont(baseName + "." + CheckBox.Name + ".Font");
-            if (font != null) CheckBox.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + checkBox.Name + ".Font");
+            if (font != null) checkBox.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -27,17 +27,17 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            CheckBox CheckBox = (CheckBox)control;
+            CheckBox checkBox = (CheckBox)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + CheckBox.Name + ".Text", CheckBox.Text)
-                , new LanguageItem(baseName + "." + CheckBox.Name + ".Font", CheckBox.Font)
+                new LanguageItem(baseName + "." + checkBox.Name + ".Text", checkBox.Text)
+                , new LanguageItem(baseName + "." + checkBox.Name + ".Font", checkBox.Font)
             };
         }
 
         public string Name(object control)
         {
-            CheckBox CheckBox = (CheckBox)control;
-            return CheckBox.Name;
+            CheckBox checkBox = (CheckBox)control;
+            return checkBox.Name;
         }
     }
 }

@@ -12,22 +12,22 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            CheckedListBox CheckedListBox = (CheckedListBox)control;
+            CheckedListBox checkedListBox = (CheckedListBox)control;
 
             string text;
 
-            text = MultilingualManager.GetText(baseName + "." + CheckedListBox.Name + ".Items");
+            text = MultilingualManager.GetText(baseName + "." + checkedListBox.Name + ".Items");
             if (text != null)
             {
                 // The entries are cleared before the new ones are added, so their check states are
                 // not kept.
-                CheckedListBox.Items.Clear();
+                checkedListBox.Items.Clear();
                 var lst = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                CheckedListBox.Items.AddRange(lst);
+                checkedListBox.Items.AddRange(lst);
             }
             
-            Font font = MultilingualManager.GetFont(baseName + "." + CheckedListBox.Name + ".Font");
-            if (font != null) CheckedListBox.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + checkedListBox.Name + ".Font");
+            if (font != null) checkedListBox.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -35,24 +35,24 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            CheckedListBox CheckedListBox = (CheckedListBox)control;
+            CheckedListBox checkedListBox = (CheckedListBox)control;
             
             List<LanguageItem> lst = new List<LanguageItem>{
-                new LanguageItem(baseName + "." + CheckedListBox.Name + ".Font", CheckedListBox.Font)
+                new LanguageItem(baseName + "." + checkedListBox.Name + ".Font", checkedListBox.Font)
             };
 
             // No Items entry is listed for a data-bound list.
-            if (CheckedListBox.DataSource == null)
+            if (checkedListBox.DataSource == null)
             {
                 string vals = "";
-                foreach (object obj in CheckedListBox.Items)
+                foreach (object obj in checkedListBox.Items)
                 {
                     vals += obj + "\r\n";
                 }
                 // Drops the final CRLF, e.g. "X\r\n" becomes "X".
                 if (vals.Length > 0) vals = vals.Remove(vals.Length - 2);
 
-                lst.Add(new LanguageItem(baseName + "." + CheckedListBox.Name + ".Items", vals));
+                lst.Add(new LanguageItem(baseName + "." + checkedListBox.Name + ".Items", vals));
             }
 
             return lst;
@@ -60,8 +60,8 @@ namespace Multilingual.SystemControls
 
         public string Name(object control)
         {
-            CheckedListBox CheckedListBox = (CheckedListBox)control;
-            return CheckedListBox.Name;
+            CheckedListBox checkedListBox = (CheckedListBox)control;
+            return checkedListBox.Name;
         }
     }
 }

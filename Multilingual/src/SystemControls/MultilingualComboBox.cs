@@ -12,21 +12,21 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ComboBox ComboBox = (ComboBox)control;
+            ComboBox comboBox = (ComboBox)control;
 
             string text;
-            text = MultilingualManager.GetText(baseName + "." + ComboBox.Name + ".Items");
+            text = MultilingualManager.GetText(baseName + "." + comboBox.Name + ".Items");
             if (text != null)
             {
                 // Replacing the entries clears the current selection. Empty lines in the text
                 // become empty entries.
-                ComboBox.Items.Clear();
+                comboBox.Items.Clear();
                 var lst = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                ComboBox.Items.AddRange(lst);
+                comboBox.Items.AddRange(lst);
             }
             
-            Font font = MultilingualManager.GetFont(baseName + "." + ComboBox.Name + ".Font");
-            if (font != null) ComboBox.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + comboBox.Name + ".Font");
+            if (font != null) comboBox.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -34,31 +34,31 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ComboBox ComboBox = (ComboBox)control;
+            ComboBox comboBox = (ComboBox)control;
             List<LanguageItem> lst = new List<LanguageItem>{
-                new LanguageItem(baseName + "." + ComboBox.Name + ".Font", ComboBox.Font)
+                new LanguageItem(baseName + "." + comboBox.Name + ".Font", comboBox.Font)
             };
             // Data-bound combo boxes are left out, because their entries come from the data
             // source.
-            if (ComboBox.DataSource == null)
+            if (comboBox.DataSource == null)
             {
                 string vals = "";
-                foreach (object obj in ComboBox.Items)
+                foreach (object obj in comboBox.Items)
                 {
                     vals += obj + "\r\n";
                 }
                 // Removes the trailing CRLF separator. An empty list gives "".
                 if (vals.Length > 0) vals = vals.Remove(vals.Length - 2);
 
-                lst.Add(new LanguageItem(baseName + "." + ComboBox.Name + ".Items", vals));
+                lst.Add(new LanguageItem(baseName + "." + comboBox.Name + ".Items", vals));
             }
             return lst;
         }
 
         public string Name(object control)
         {
-            ComboBox ComboBox = (ComboBox)control;
-            return ComboBox.Name;
+            ComboBox comboBox = (ComboBox)control;
+            return comboBox.Name;
         }
     }
 }

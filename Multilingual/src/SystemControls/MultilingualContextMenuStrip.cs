@@ -11,42 +11,42 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ContextMenuStrip ContextMenuStrip = (ContextMenuStrip)control;
+            ContextMenuStrip contextMenuStrip = (ContextMenuStrip)control;
 
-            string text = MultilingualManager.GetText(baseName + "." + ContextMenuStrip.Name + ".Text");
-            if (text != null) ContextMenuStrip.Text = text;
+            string text = MultilingualManager.GetText(baseName + "." + contextMenuStrip.Name + ".Text");
+            if (text != null) contextMenuStrip.Text = text;
             
-            Font font = MultilingualManager.GetFont(baseName + "." + ContextMenuStrip.Name + ".Font");
-            if (font != null) ContextMenuStrip.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + contextMenuStrip.Name + ".Font");
+            if (font != null) contextMenuStrip.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            ContextMenuStrip ContextMenuStrip = (ContextMenuStrip)control;
+            ContextMenuStrip contextMenuStrip = (ContextMenuStrip)control;
 
             // Only the top-level items are returned. Nested entries are reached through each
             // item's own handler.
-            object[] ctrls = new object[ContextMenuStrip.Items.Count];
+            object[] ctrls = new object[contextMenuStrip.Items.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = ContextMenuStrip.Items[i];
+                ctrls[i] = contextMenuStrip.Items[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ContextMenuStrip ContextMenuStrip = (ContextMenuStrip)control;
+            ContextMenuStrip contextMenuStrip = (ContextMenuStrip)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + ContextMenuStrip.Name + ".Text", ContextMenuStrip.Text)
-                , new LanguageItem(baseName + "." + ContextMenuStrip.Name + ".Font", ContextMenuStrip.Font)
+                new LanguageItem(baseName + "." + contextMenuStrip.Name + ".Text", contextMenuStrip.Text)
+                , new LanguageItem(baseName + "." + contextMenuStrip.Name + ".Font", contextMenuStrip.Font)
             };
         }
 
         public string Name(object control)
         {
-            ContextMenuStrip ContextMenuStrip = (ContextMenuStrip)control;
-            return ContextMenuStrip.Name;
+            ContextMenuStrip contextMenuStrip = (ContextMenuStrip)control;
+            return contextMenuStrip.Name;
         }
     }
 }

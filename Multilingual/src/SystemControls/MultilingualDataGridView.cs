@@ -10,37 +10,37 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            DataGridView DataGridView = (DataGridView)control;
+            DataGridView dataGridView = (DataGridView)control;
             
         }
         public object[] Controls(object control, string baseName)
         {
-            DataGridView DataGridView = (DataGridView)control;
+            DataGridView dataGridView = (DataGridView)control;
 
             // Columns fill the first slots and rows follow them, offset by ColumnCount. For
             // example, with 2 columns and 3 rows, the rows go in slots 2 to 4.
-            object[] ctrls = new object[DataGridView.ColumnCount+DataGridView.RowCount];
+            object[] ctrls = new object[dataGridView.ColumnCount+dataGridView.RowCount];
 
-            for(int i=0;i<DataGridView.ColumnCount; i++)
+            for(int i=0;i<dataGridView.ColumnCount; i++)
             {
-                ctrls[i] = DataGridView.Columns[i];
+                ctrls[i] = dataGridView.Columns[i];
             }
-            for (int i = 0; i < DataGridView.RowCount; i++)
+            for (int i = 0; i < dataGridView.RowCount; i++)
             {
-                ctrls[i + DataGridView.ColumnCount] = DataGridView.Rows[i];
+                ctrls[i + dataGridView.ColumnCount] = dataGridView.Rows[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            DataGridView DataGridView = (DataGridView)control;
+            DataGridView dataGridView = (DataGridView)control;
             return null;
         }
         public string Name(object control)
         {
-            DataGridView DataGridView = (DataGridView)control;
-            return DataGridView.Name;
+            DataGridView dataGridView = (DataGridView)control;
+            return dataGridView.Name;
         }
     }
 }

@@ -12,11 +12,11 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+            DataGridViewCell dataGridViewCell = (DataGridViewCell)control;
             
-            string text = MultilingualManager.GetText(baseName + "." + Name(DataGridViewCell) + ".Value");
+            string text = MultilingualManager.GetText(baseName + "." + Name(dataGridViewCell) + ".Value");
             // The translated string is stored as the cell value whatever the column's value type.
-            if (text != null) DataGridViewCell.Value = text;
+            if (text != null) dataGridViewCell.Value = text;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -24,21 +24,21 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+            DataGridViewCell dataGridViewCell = (DataGridViewCell)control;
 
             // Returns null for cells whose ValueType is a value type (check boxes, numbers); only
             // text cells are listed.
-            if (DataGridViewCell.ValueType.IsValueType) return null;
+            if (dataGridViewCell.ValueType.IsValueType) return null;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + Name(DataGridViewCell) + ".Value", DataGridViewCell.Value==null?null:DataGridViewCell.Value.ToString())
+                new LanguageItem(baseName + "." + Name(dataGridViewCell) + ".Value", dataGridViewCell.Value==null?null:dataGridViewCell.Value.ToString())
             };
         }
 
         public string Name(object control)
         {
-            DataGridViewCell DataGridViewCell = (DataGridViewCell)control;
+            DataGridViewCell dataGridViewCell = (DataGridViewCell)control;
             // For example, column 3 gives "Cell3". The key is unique only within its row.
-            return "Cell" + DataGridViewCell.ColumnIndex.ToString();
+            return "Cell" + dataGridViewCell.ColumnIndex.ToString();
         }
     }
 }

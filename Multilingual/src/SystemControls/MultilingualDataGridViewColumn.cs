@@ -11,16 +11,16 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            DataGridViewColumn DataGridViewColumn = (DataGridViewColumn)control;
+            DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)control;
             
             string text;
             // The key uses the column's Name, so columns that share a name share their
             // translations.
-            text = MultilingualManager.GetText(baseName + "." + DataGridViewColumn.Name + ".HeaderText");
-            if (text != null) DataGridViewColumn.HeaderText = text;
+            text = MultilingualManager.GetText(baseName + "." + dataGridViewColumn.Name + ".HeaderText");
+            if (text != null) dataGridViewColumn.HeaderText = text;
 
-            text = MultilingualManager.GetText(baseName + "." + DataGridViewColumn.Name + ".ToolTipText");
-            if (text != null) DataGridViewColumn.ToolTipText = text;
+            text = MultilingualManager.GetText(baseName + "." + dataGridViewColumn.Name + ".ToolTipText");
+            if (text != null) dataGridViewColumn.ToolTipText = text;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -28,17 +28,17 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            DataGridViewColumn DataGridViewColumn = (DataGridViewColumn)control;
+            DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + DataGridViewColumn.Name + ".HeaderText", DataGridViewColumn.HeaderText)
-                , new LanguageItem(baseName + "." + DataGridViewColumn.Name + ".ToolTipText", DataGridViewColumn.ToolTipText)
+                new LanguageItem(baseName + "." + dataGridViewColumn.Name + ".HeaderText", dataGridViewColumn.HeaderText)
+                , new LanguageItem(baseName + "." + dataGridViewColumn.Name + ".ToolTipText", dataGridViewColumn.ToolTipText)
             };
         }
 
         public string Name(object control)
         {
-            DataGridViewColumn DataGridViewColumn = (DataGridViewColumn)control;
-            return DataGridViewColumn.Name;
+            DataGridViewColumn dataGridViewColumn = (DataGridViewColumn)control;
+            return dataGridViewColumn.Name;
         }
     }
 }

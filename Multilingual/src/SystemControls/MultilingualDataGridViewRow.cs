@@ -10,34 +10,34 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            DataGridViewRow DataGridViewRow = (DataGridViewRow)control;
+            DataGridViewRow dataGridViewRow = (DataGridViewRow)control;
         }
         public object[] Controls(object control, string baseName)
         {
-            DataGridViewRow DataGridViewRow = (DataGridViewRow)control;
+            DataGridViewRow dataGridViewRow = (DataGridViewRow)control;
             // The new-row placeholder is skipped, so it gives no cells.
-            if (DataGridViewRow.IsNewRow) return null;
-            object[] ctrls = new object[DataGridViewRow.Cells.Count];
+            if (dataGridViewRow.IsNewRow) return null;
+            object[] ctrls = new object[dataGridViewRow.Cells.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = DataGridViewRow.Cells[i];
+                ctrls[i] = dataGridViewRow.Cells[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            DataGridViewRow DataGridViewRow = (DataGridViewRow)control;
+            DataGridViewRow dataGridViewRow = (DataGridViewRow)control;
             return null;
         }
 
         public string Name(object control)
         {
-            DataGridViewRow DataGridViewRow = (DataGridViewRow)control;
+            DataGridViewRow dataGridViewRow = (DataGridViewRow)control;
             // "Row" plus the index, e.g. "Row0". The key moves with the row when rows are
             // reordered or removed.
-            return "Row" + DataGridViewRow.Index.ToString();
+            return "Row" + dataGridViewRow.Index.ToString();
         }
     }
 }

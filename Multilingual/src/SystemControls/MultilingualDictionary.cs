@@ -10,16 +10,16 @@ namespace Multilingual.SystemControls
         {
             // Translates the dictionary's values in place; keys stay fixed and form part of the
             // lookup key, e.g. "Main.Dictionary.ok.Text".
-            Dictionary<string, string> ss = (Dictionary<string, string>)control;
+            Dictionary<string, string> dictionary = (Dictionary<string, string>)control;
 
             // Keys are copied first because assigning through the indexer while enumerating the
             // live key collection would throw.
-            List<string> keys = ss.Keys.ToList();
+            List<string> keys = dictionary.Keys.ToList();
             foreach (string key in keys)
             {
                 string text = MultilingualManager.GetText(baseName + ".Dictionary." + key + ".Text");
                 if (text != null)
-                    ss[key] = text;
+                    dictionary[key] = text;
             }
         }
 
@@ -31,8 +31,8 @@ namespace Multilingual.SystemControls
 
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            Dictionary<string, string> ss = (Dictionary<string, string>)control;
-            return ss.Select(ss1 => new LanguageItem(baseName + ".Dictionary." + ss1.Key + ".Text", ss1.Value)).ToList();
+            Dictionary<string, string> dictionary = (Dictionary<string, string>)control;
+            return dictionary.Select(pair => new LanguageItem(baseName + ".Dictionary." + pair.Key + ".Text", pair.Value)).ToList();
         }
 
         public string Name(object control)

@@ -12,27 +12,27 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            DomainUpDown DomainUpDown = (DomainUpDown)control;
+            DomainUpDown domainUpDown = (DomainUpDown)control;
 
             string text;
             
-            text = MultilingualManager.GetText(baseName + "." + DomainUpDown.Name + ".Text");
+            text = MultilingualManager.GetText(baseName + "." + domainUpDown.Name + ".Text");
             // Text is set before the entries are replaced, so the shown text may not match any
             // entry in the new list.
-            if (text != null) DomainUpDown.Text = text;
+            if (text != null) domainUpDown.Text = text;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + DomainUpDown.Name + ".Font");
-            if (font != null) DomainUpDown.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + domainUpDown.Name + ".Font");
+            if (font != null) domainUpDown.Font = font;
 
-            text = MultilingualManager.GetText(baseName + "." + DomainUpDown.Name + ".Items");
+            text = MultilingualManager.GetText(baseName + "." + domainUpDown.Name + ".Items");
             if (text != null)
             {
                 // Clear first so the new entries do not follow the old ones. CRLF separates the
                 // entries, and empty pieces are kept.
-                DomainUpDown.Items.Clear();
+                domainUpDown.Items.Clear();
                 var lst = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                DomainUpDown.Items.AddRange(lst);
+                domainUpDown.Items.AddRange(lst);
             }
         }
         public object[] Controls(object control, string baseName)
@@ -41,32 +41,32 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            DomainUpDown DomainUpDown = (DomainUpDown)control;
+            DomainUpDown domainUpDown = (DomainUpDown)control;
 
             List<LanguageItem> lst = new List<LanguageItem>{ 
-                new LanguageItem(baseName + "." + DomainUpDown.Name + ".Text", DomainUpDown.Text)
-                , new LanguageItem(baseName + "." + DomainUpDown.Name + ".Font", DomainUpDown.Font)
+                new LanguageItem(baseName + "." + domainUpDown.Name + ".Text", domainUpDown.Text)
+                , new LanguageItem(baseName + "." + domainUpDown.Name + ".Font", domainUpDown.Font)
             };
 
             // Unlike the list boxes, there is no data-source check here, so the Items entry is
             // always listed.
             string vals = "";
-            foreach (object obj in DomainUpDown.Items)
+            foreach (object obj in domainUpDown.Items)
             {
                 vals += obj + "\r\n";
             }
             // Removes the trailing CRLF. An empty list gives "".
             if (vals.Length > 0) vals = vals.Remove(vals.Length - 2);
 
-            lst.Add(new LanguageItem(baseName + "." + DomainUpDown.Name + ".Items", vals));
+            lst.Add(new LanguageItem(baseName + "." + domainUpDown.Name + ".Items", vals));
 
             return lst;
         }
 
         public string Name(object control)
         {
-            DomainUpDown DomainUpDown = (DomainUpDown)control;
-            return DomainUpDown.Name;
+            DomainUpDown domainUpDown = (DomainUpDown)control;
+            return domainUpDown.Name;
         }
     }
 }

@@ -12,41 +12,41 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            GroupBox GroupBox = (GroupBox)control;
+            GroupBox groupBox = (GroupBox)control;
 
-            string text = MultilingualManager.GetText(baseName + "." + GroupBox.Name + ".Text");
-            if (text != null) GroupBox.Text = text;
+            string text = MultilingualManager.GetText(baseName + "." + groupBox.Name + ".Text");
+            if (text != null) groupBox.Text = text;
             
-            Font font = MultilingualManager.GetFont(baseName + "." + GroupBox.Name + ".Font");
-            if (font != null) GroupBox.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + groupBox.Name + ".Font");
+            if (font != null) groupBox.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            GroupBox GroupBox = (GroupBox)control;
+            GroupBox groupBox = (GroupBox)control;
 
             // A snapshot of the current child controls is taken. Controls added later are only
             // included on the next call.
-            object[] ctrls = new object[GroupBox.Controls.Count];
+            object[] ctrls = new object[groupBox.Controls.Count];
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = GroupBox.Controls[i];
+                ctrls[i] = groupBox.Controls[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            GroupBox GroupBox = (GroupBox)control;
+            GroupBox groupBox = (GroupBox)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + GroupBox.Name + ".Text", GroupBox.Text)
-                , new LanguageItem(baseName + "." + GroupBox.Name + ".Font", GroupBox.Font)
+                new LanguageItem(baseName + "." + groupBox.Name + ".Text", groupBox.Text)
+                , new LanguageItem(baseName + "." + groupBox.Name + ".Font", groupBox.Font)
             };
         }
 
         public string Name(object control)
         {
-            GroupBox GroupBox = (GroupBox)control;
-            return GroupBox.Name;
+            GroupBox groupBox = (GroupBox)control;
+            return groupBox.Name;
         }
     }
 }

@@ -11,15 +11,15 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            LinkLabel LinkLabel = (LinkLabel)control;
+            LinkLabel linkLabel = (LinkLabel)control;
 
             // Key form is baseName.Name.Text. This must match the key that LanguageItems lists, or
             // the entry is never found.
-            string text = MultilingualManager.GetText(baseName + "." + LinkLabel.Name + ".Text");
-            if (text != null) LinkLabel.Text = text;
+            string text = MultilingualManager.GetText(baseName + "." + linkLabel.Name + ".Text");
+            if (text != null) linkLabel.Text = text;
             
-            Font font = MultilingualManager.GetFont(baseName + "." + LinkLabel.Name + ".Font");
-            if (font != null) LinkLabel.Font = font;
+            Font font = MultilingualManager.GetFont(baseName + "." + linkLabel.Name + ".Font");
+            if (font != null) linkLabel.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
@@ -27,17 +27,17 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            LinkLabel LinkLabel = (LinkLabel)control;
+            LinkLabel linkLabel = (LinkLabel)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + LinkLabel.Name + ".Text", LinkLabel.Text)
-                , new LanguageItem(baseName + "." + LinkLabel.Name + ".Font", LinkLabel.Font)
+                new LanguageItem(baseName + "." + linkLabel.Name + ".Text", linkLabel.Text)
+                , new LanguageItem(baseName + "." + linkLabel.Name + ".Font", linkLabel.Font)
             };
         }
 
         public string Name(object control)
         {
-            LinkLabel LinkLabel = (LinkLabel)control;
-            return LinkLabel.Name;
+            LinkLabel linkLabel = (LinkLabel)control;
+            return linkLabel.Name;
         }
     }
 }

@@ -13,24 +13,24 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ListBox ListBox = (ListBox)control;
+            ListBox listBox = (ListBox)control;
             
             string text;
 
-            text = MultilingualManager.GetText(baseName + "." + ListBox.Name + ".Items");
+            text = MultilingualManager.GetText(baseName + "." + listBox.Name + ".Items");
             if (text != null)
             {
                 // Clear before AddRange so the translated entries replace the old ones rather than
                 // being added to them. The split keeps empty pieces, so blank lines become empty
                 // entries.
-                ListBox.Items.Clear();
+                listBox.Items.Clear();
                 var lst = text.Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                ListBox.Items.AddRange(lst);
+                listBox.Items.AddRange(lst);
             }
 
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + ListBox.Name + ".Font");
-            if (font != null) ListBox.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + listBox.Name + ".Font");
+            if (font != null) listBox.Font = font;
             
         }
         public object[] Controls(object control, string baseName)
@@ -39,18 +39,18 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ListBox ListBox = (ListBox)control;
+            ListBox listBox = (ListBox)control;
 
             List<LanguageItem> lst = new List<LanguageItem>{
-                new LanguageItem(baseName + "." + ListBox.Name + ".Font", ListBox.Font)
+                new LanguageItem(baseName + "." + listBox.Name + ".Font", listBox.Font)
             };
 
             // A data-bound list gets its entries from the data source, so no Items entry is
             // produced for it.
-            if (ListBox.DataSource == null)
+            if (listBox.DataSource == null)
             {
                 string vals = "";
-                foreach (object obj in ListBox.Items)
+                foreach (object obj in listBox.Items)
                 {
                     vals += obj + "\r\n";
                 }
@@ -58,7 +58,7 @@ namespace Multilingual.SystemControls
                 // the value stays "".
                 if (vals.Length > 0) vals = vals.Remove(vals.Length - 2);
 
-                lst.Add(new LanguageItem(baseName + "." + ListBox.Name + ".Items", vals));
+                lst.Add(new LanguageItem(baseName + "." + listBox.Name + ".Items", vals));
             }
 
             return lst;
@@ -66,8 +66,8 @@ namespace Multilingual.SystemControls
 
         public string Name(object control)
         {
-            ListBox ListBox = (ListBox)control;
-            return ListBox.Name;
+            ListBox listBox = (ListBox)control;
+            return listBox.Name;
         }
     }
 }

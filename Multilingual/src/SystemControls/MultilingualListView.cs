@@ -12,36 +12,36 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ListView ListView = (ListView)control;
+            ListView listView = (ListView)control;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + ListView.Name + ".Font");
-            if (font != null) ListView.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + listView.Name + ".Font");
+            if (font != null) listView.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            ListView ListView = (ListView)control;
+            ListView listView = (ListView)control;
 
             // The array is sized to hold items, then columns, then groups. Each loop advances j,
             // so the groups start after the items and columns.
-            object[] ctrls = new object[ListView.Items.Count+ListView.Columns.Count+ListView.Groups.Count];
+            object[] ctrls = new object[listView.Items.Count+listView.Columns.Count+listView.Groups.Count];
 
             int j = 0;
-            for (int i = 0; i < ListView.Items.Count; i++)
+            for (int i = 0; i < listView.Items.Count; i++)
             {
-                ctrls[j] = ListView.Items[i];
+                ctrls[j] = listView.Items[i];
                 j++;
             }
 
-            for (int i = 0; i < ListView.Columns.Count; i++)
+            for (int i = 0; i < listView.Columns.Count; i++)
             {
-                ctrls[j] = ListView.Columns[i];
+                ctrls[j] = listView.Columns[i];
                 j++;
             }
 
-            for (int i = 0; i < ListView.Groups.Count; i++)
+            for (int i = 0; i < listView.Groups.Count; i++)
             {
-                ctrls[j] = ListView.Groups[i];
+                ctrls[j] = listView.Groups[i];
                 j++;
             }
 
@@ -49,18 +49,18 @@ namespace Multilingual.SystemControls
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ListView ListView = (ListView)control;
+            ListView listView = (ListView)control;
 
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + ListView.Name + ".Font", ListView.Font)
+                new LanguageItem(baseName + "." + listView.Name + ".Font", listView.Font)
             };
         }
 
         public string Name(object control)
         {
-            ListView ListView = (ListView)control;
+            ListView listView = (ListView)control;
             // An empty Name still makes a key, just with an empty segment between the dots.
-            return ListView.Name;
+            return listView.Name;
         }
     }
 }

@@ -13,57 +13,57 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ListViewItem ListViewItem = (ListViewItem)control;
+            ListViewItem listViewItem = (ListViewItem)control;
             
             string text;
             // A null from GetText means no entry. The current text is then kept, so a missing
             // translation never blanks the caption.
-            text = MultilingualManager.GetText(baseName + "." + Name(ListViewItem) + ".Text");
-            if (text != null) ListViewItem.Text = text;
+            text = MultilingualManager.GetText(baseName + "." + Name(listViewItem) + ".Text");
+            if (text != null) listViewItem.Text = text;
             
-            text = MultilingualManager.GetText(baseName + "." + Name(ListViewItem) + ".ToolTipText");
-            if (text != null) ListViewItem.ToolTipText = text;
+            text = MultilingualManager.GetText(baseName + "." + Name(listViewItem) + ".ToolTipText");
+            if (text != null) listViewItem.ToolTipText = text;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + Name(ListViewItem) + ".Font");
-            if (font != null) ListViewItem.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + Name(listViewItem) + ".Font");
+            if (font != null) listViewItem.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            ListViewItem ListViewItem = (ListViewItem)control;
+            ListViewItem listViewItem = (ListViewItem)control;
 
             // Sub-items are returned as children. Sub-item 0 is the item's own text, so it is
             // returned as a child as well.
-            object[] ctrls = new object[ListViewItem.SubItems.Count];
+            object[] ctrls = new object[listViewItem.SubItems.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = ListViewItem.SubItems[i];
+                ctrls[i] = listViewItem.SubItems[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ListViewItem ListViewItem = (ListViewItem)control;
+            ListViewItem listViewItem = (ListViewItem)control;
 
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + Name(ListViewItem) + ".Text", ListViewItem.Text)
-                , new LanguageItem(baseName + "." + Name(ListViewItem) + ".ToolTipText", ListViewItem.ToolTipText)
-                , new LanguageItem(baseName + "." + Name(ListViewItem) + ".Font", ListViewItem.Font)
+                new LanguageItem(baseName + "." + Name(listViewItem) + ".Text", listViewItem.Text)
+                , new LanguageItem(baseName + "." + Name(listViewItem) + ".ToolTipText", listViewItem.ToolTipText)
+                , new LanguageItem(baseName + "." + Name(listViewItem) + ".Font", listViewItem.Font)
             };
         }
 
         public string Name(object control)
         {
-            ListViewItem ListViewItem = (ListViewItem)control;
+            ListViewItem listViewItem = (ListViewItem)control;
 
-            string controlName = ListViewItem.Name;
+            string controlName = listViewItem.Name;
             // Gives an unnamed item a key from its position, e.g. the third unnamed item becomes
             // "Item2".
             if (string.IsNullOrEmpty(controlName))
             {
-                controlName = "Item" + ListViewItem.Index.ToString();
+                controlName = "Item" + listViewItem.Index.ToString();
             }
 
             return controlName;

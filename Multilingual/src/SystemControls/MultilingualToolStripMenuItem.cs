@@ -12,50 +12,50 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            ToolStripMenuItem ToolStripMenuItem = (ToolStripMenuItem)control;
+            ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)control;
             
             string text;
             
             // The keys are baseName.Name plus Text, ToolTipText or Font, matching LanguageItems
             // exactly.
-            text = MultilingualManager.GetText(baseName + "." + ToolStripMenuItem.Name + ".Text");
-            if (text != null) ToolStripMenuItem.Text = text;
+            text = MultilingualManager.GetText(baseName + "." + toolStripMenuItem.Name + ".Text");
+            if (text != null) toolStripMenuItem.Text = text;
             
-            text = MultilingualManager.GetText(baseName + "." + ToolStripMenuItem.Name + ".ToolTipText");
-            if (text != null) ToolStripMenuItem.ToolTipText = text;
+            text = MultilingualManager.GetText(baseName + "." + toolStripMenuItem.Name + ".ToolTipText");
+            if (text != null) toolStripMenuItem.ToolTipText = text;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + ToolStripMenuItem.Name + ".Font");
-            if (font != null) ToolStripMenuItem.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + toolStripMenuItem.Name + ".Font");
+            if (font != null) toolStripMenuItem.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            ToolStripMenuItem ToolStripMenuItem = (ToolStripMenuItem)control;
+            ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)control;
 
             // Every drop-down item is returned, separators included.
-            object[] ctrls = new object[ToolStripMenuItem.DropDownItems.Count];
+            object[] ctrls = new object[toolStripMenuItem.DropDownItems.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = ToolStripMenuItem.DropDownItems[i];
+                ctrls[i] = toolStripMenuItem.DropDownItems[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            ToolStripMenuItem ToolStripMenuItem = (ToolStripMenuItem)control;
+            ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + ToolStripMenuItem.Name + ".Text", ToolStripMenuItem.Text)
-                , new LanguageItem(baseName + "." + ToolStripMenuItem.Name + ".ToolTipText", ToolStripMenuItem.ToolTipText)
-                , new LanguageItem(baseName + "." + ToolStripMenuItem.Name + ".Font", ToolStripMenuItem.Font)
+                new LanguageItem(baseName + "." + toolStripMenuItem.Name + ".Text", toolStripMenuItem.Text)
+                , new LanguageItem(baseName + "." + toolStripMenuItem.Name + ".ToolTipText", toolStripMenuItem.ToolTipText)
+                , new LanguageItem(baseName + "." + toolStripMenuItem.Name + ".Font", toolStripMenuItem.Font)
             };
         }
 
         public string Name(object control)
         {
-            ToolStripMenuItem ToolStripMenuItem = (ToolStripMenuItem)control;
-            return ToolStripMenuItem.Name;
+            ToolStripMenuItem toolStripMenuItem = (ToolStripMenuItem)control;
+            return toolStripMenuItem.Name;
         }
     }
 }

@@ -11,48 +11,48 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            TreeNode TreeNode = (TreeNode)control;
+            TreeNode treeNode = (TreeNode)control;
             
             string text;
             
-            text = MultilingualManager.GetText(baseName + "." + TreeNode.Name + ".Text");
-            if (text != null) TreeNode.Text = text;
+            text = MultilingualManager.GetText(baseName + "." + treeNode.Name + ".Text");
+            if (text != null) treeNode.Text = text;
             
-            text = MultilingualManager.GetText(baseName + "." + TreeNode.Name + ".ToolTipText");
-            if (text != null) TreeNode.ToolTipText = text;
+            text = MultilingualManager.GetText(baseName + "." + treeNode.Name + ".ToolTipText");
+            if (text != null) treeNode.ToolTipText = text;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + TreeNode.Name + ".Font");
+            font = MultilingualManager.GetFont(baseName + "." + treeNode.Name + ".Font");
             // NodeFont is the property for a single node. A TreeNode has no Font property.
-            if (font != null) TreeNode.NodeFont = font;
+            if (font != null) treeNode.NodeFont = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            TreeNode TreeNode = (TreeNode)control;
+            TreeNode treeNode = (TreeNode)control;
 
-            object[] ctrls = new object[TreeNode.Nodes.Count];
+            object[] ctrls = new object[treeNode.Nodes.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = TreeNode.Nodes[i];
+                ctrls[i] = treeNode.Nodes[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            TreeNode TreeNode = (TreeNode)control;
+            TreeNode treeNode = (TreeNode)control;
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + TreeNode.Name + ".Text", TreeNode.Text)
-                , new LanguageItem(baseName + "." + TreeNode.Name + ".ToolTipText", TreeNode.ToolTipText)
-                , new LanguageItem(baseName + "." + TreeNode.Name + ".Font", TreeNode.NodeFont)
+                new LanguageItem(baseName + "." + treeNode.Name + ".Text", treeNode.Text)
+                , new LanguageItem(baseName + "." + treeNode.Name + ".ToolTipText", treeNode.ToolTipText)
+                , new LanguageItem(baseName + "." + treeNode.Name + ".Font", treeNode.NodeFont)
             };
         }
 
         public string Name(object control)
         {
-            TreeNode TreeNode = (TreeNode)control;
-            return TreeNode.Name;
+            TreeNode treeNode = (TreeNode)control;
+            return treeNode.Name;
         }
     }
 }

@@ -11,38 +11,38 @@ namespace Multilingual.SystemControls
     {
         public void Change(object control, string baseName )
         {
-            TreeView TreeView = (TreeView)control;
+            TreeView treeView = (TreeView)control;
             
             Font font;
-            font = MultilingualManager.GetFont(baseName + "." + TreeView.Name + ".Font");
-            if (font != null) TreeView.Font = font;
+            font = MultilingualManager.GetFont(baseName + "." + treeView.Name + ".Font");
+            if (font != null) treeView.Font = font;
         }
         public object[] Controls(object control, string baseName)
         {
-            TreeView TreeView = (TreeView)control;
+            TreeView treeView = (TreeView)control;
 
-            object[] ctrls = new object[TreeView.Nodes.Count];
+            object[] ctrls = new object[treeView.Nodes.Count];
 
             for (int i = 0; i < ctrls.Length; i++)
             {
-                ctrls[i] = TreeView.Nodes[i];
+                ctrls[i] = treeView.Nodes[i];
             }
 
             return ctrls;
         }
         public List<LanguageItem> LanguageItems(object control, string baseName)
         {
-            TreeView TreeView = (TreeView)control;
+            TreeView treeView = (TreeView)control;
 
             return new List<LanguageItem>{
-                new LanguageItem(baseName + "." + TreeView.Name + ".Font", TreeView.Font)
+                new LanguageItem(baseName + "." + treeView.Name + ".Font", treeView.Font)
             };
         }
 
         public string Name(object control)
         {
-            TreeView TreeView = (TreeView)control;
-            return TreeView.Name;
+            TreeView treeView = (TreeView)control;
+            return treeView.Name;
         }
     }
 }
