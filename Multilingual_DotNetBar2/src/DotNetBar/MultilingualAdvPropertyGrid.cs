@@ -18,8 +18,8 @@ namespace Multilingual_DotNetBar2.DotNetBar
             AdvPropertyGrid c = (AdvPropertyGrid)control;
 
             // A null result means no stored font, and the current font is left unchanged.
-            System.Drawing.Font Font_ = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
-            if (Font_ != null) c.Font = Font_;
+            System.Drawing.Font font = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
+            if (font != null) c.Font = font;
 }
 
         public object[] Controls(object control, string baseName)

@@ -13,10 +13,10 @@ namespace Multilingual_DotNetBar2.DotNetBar
         {
             AdvTree c = (AdvTree)control;
 
-            System.Drawing.Font Font_ = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
+            System.Drawing.Font font = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
             // The font is also copied into NodeStyle.Font. Without this, node text could keep
             // drawing with the style's own font even after the control font changes.
-            if (Font_ != null) { c.Font = Font_; c.NodeStyle.Font = Font_; }
+            if (font != null) { c.Font = font; c.NodeStyle.Font = font; }
 }
 
         public object[] Controls(object control, string baseName)
@@ -25,19 +25,19 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // Nodes fill the first part of the array and columns the rest. For example, 3 nodes
             // and 2 columns give columns at indexes 3 and 4.
-            object[] Controls_ = new object[c.Nodes.Count + c.Columns.Count];
+            object[] controls = new object[c.Nodes.Count + c.Columns.Count];
 
             for (int i = 0; i < c.Nodes.Count; i++)
             {
-                Controls_[i] = c.Nodes[i];
+                controls[i] = c.Nodes[i];
             }
 
             for (int i = 0; i < c.Columns.Count; i++)
             {
-                Controls_[c.Nodes.Count + i] = c.Columns[i];
+                controls[c.Nodes.Count + i] = c.Columns[i];
             }
 
-            return Controls_;
+            return controls;
         }
 
         public List<Multilingual.LanguageItem> LanguageItems(object control, string baseName)

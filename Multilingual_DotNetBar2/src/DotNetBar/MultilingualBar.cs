@@ -13,10 +13,10 @@ namespace Multilingual_DotNetBar2.DotNetBar
         {
             Bar c = (Bar)control;
 
-            System.Drawing.Font Font_ = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
-            if (Font_ != null)
+            System.Drawing.Font font = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
+            if (font != null)
             {
-                c.Font = Font_;
+                c.Font = font;
             }
         }
 
@@ -26,14 +26,14 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // An empty Items collection gives an empty array, not null, so callers see no children
             // either way.
-            object[] Controls_ = new object[c.Items.Count];
+            object[] controls = new object[c.Items.Count];
          
-            for (int i = 0; i < Controls_.Length; i++)
+            for (int i = 0; i < controls.Length; i++)
             {
-                Controls_[i] = c.Items[i];
+                controls[i] = c.Items[i];
             }
 
-            return Controls_;
+            return controls;
         }
 
         public List<Multilingual.LanguageItem> LanguageItems(object control, string baseName)

@@ -15,13 +15,13 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // A null lookup keeps the current value. An empty string found in the store still
             // replaces it.
-            string Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
-            if (Text_ != null) c.Text = Text_;
+            string text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
+            if (text != null) c.Text = text;
 
             // The tooltip uses the same baseName.Name prefix with a .Tooltip suffix, so it is
             // stored apart from the text.
-            Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
-            if (Text_ != null) c.Tooltip = Text_;
+            text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
+            if (text != null) c.Tooltip = text;
 }
 
         public object[] Controls(object control, string baseName)
@@ -30,14 +30,14 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // The sub-items are copied into a new array, so the returned array keeps its size even
             // if the collection changes later.
-            object[] Controls_ = new object[c.SubItems.Count];
+            object[] controls = new object[c.SubItems.Count];
          
-            for (int i = 0; i < Controls_.Length; i++)
+            for (int i = 0; i < controls.Length; i++)
             {
-                Controls_[i] = c.SubItems[i];
+                controls[i] = c.SubItems[i];
             }
 
-            return Controls_;
+            return controls;
         }
 
         public List<Multilingual.LanguageItem> LanguageItems(object control, string baseName)

@@ -13,18 +13,18 @@ namespace Multilingual_DotNetBar2.DotNetBar
         {
             ButtonX c = (ButtonX)control;
 
-            string Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
-            if (Text_ != null) c.Text = Text_;
+            string text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
+            if (text != null) c.Text = text;
 
-            Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
-            if (Text_ != null) c.Tooltip = Text_;
+            text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
+            if (text != null) c.Tooltip = text;
 
             // The font is applied last. Any text change has already been made before a new font
             // takes effect.
-            System.Drawing.Font Font_ = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
-            if (Font_ != null)
+            System.Drawing.Font font = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
+            if (font != null)
             {
-                c.Font = Font_;
+                c.Font = font;
             }
         }
 
@@ -34,14 +34,14 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // ButtonX sub-items, for example split-button drop-down entries, are returned as
             // children so their own handlers translate them.
-            object[] Controls_ = new object[c.SubItems.Count];
+            object[] controls = new object[c.SubItems.Count];
          
-            for (int i = 0; i < Controls_.Length; i++)
+            for (int i = 0; i < controls.Length; i++)
             {
-                Controls_[i] = c.SubItems[i];
+                controls[i] = c.SubItems[i];
             }
 
-            return Controls_;
+            return controls;
         }
 
         public List<Multilingual.LanguageItem> LanguageItems(object control, string baseName)

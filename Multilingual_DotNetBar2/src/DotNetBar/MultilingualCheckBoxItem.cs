@@ -13,11 +13,11 @@ namespace Multilingual_DotNetBar2.DotNetBar
         {
             CheckBoxItem c = (CheckBoxItem)control;
 
-            string Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
-            if (Text_ != null) c.Text = Text_;
+            string text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
+            if (text != null) c.Text = text;
 
-            Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
-            if (Text_ != null) c.Tooltip = Text_;
+            text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
+            if (text != null) c.Tooltip = text;
 }
 
         public object[] Controls(object control, string baseName)

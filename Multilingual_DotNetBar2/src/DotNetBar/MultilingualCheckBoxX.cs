@@ -12,13 +12,13 @@ namespace Multilingual_DotNetBar2.DotNetBar
         {
             CheckBoxX c = (CheckBoxX)control;
 
-            string Text_ = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
-            if (Text_ != null) c.Text = Text_;
+            string text = Multilingual.MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
+            if (text != null) c.Text = text;
 
-            System.Drawing.Font Font_ = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
-            if (Font_ != null)
+            System.Drawing.Font font = Multilingual.MultilingualManager.GetFont(baseName + "." + c.Name + ".Font");
+            if (font != null)
             {
-                c.Font = Font_;
+                c.Font = font;
             }
         }
 

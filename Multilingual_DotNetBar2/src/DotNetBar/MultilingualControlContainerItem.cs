@@ -17,8 +17,8 @@ namespace Multilingual_DotNetBar2.DotNetBar
             if (text != null) c.Text = text;
             // The tooltip lookup is separate from the text lookup, so either may be translated
             // without the other.
-            string text2 = MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
-            if (text2 != null) c.Tooltip = text2;
+            string tooltip = MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
+            if (tooltip != null) c.Tooltip = tooltip;
         }
         public object[] Controls(object control, string baseName)
         {

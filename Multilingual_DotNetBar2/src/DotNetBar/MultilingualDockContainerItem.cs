@@ -14,8 +14,8 @@ namespace Multilingual_DotNetBar2.DotNetBar
             DockContainerItem c = (DockContainerItem)control;
             string text = MultilingualManager.GetText(baseName + "." + c.Name + ".Text");
             if (text != null) c.Text = text;
-            string text2 = MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
-            if (text2 != null) c.Tooltip = text2;
+            string tooltip = MultilingualManager.GetText(baseName + "." + c.Name + ".Tooltip");
+            if (tooltip != null) c.Tooltip = tooltip;
         }
         public object[] Controls(object control, string baseName)
         {

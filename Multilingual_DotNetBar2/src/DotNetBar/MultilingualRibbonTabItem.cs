@@ -22,10 +22,10 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // The tooltip is looked up separately, so a file may translate the caption without it,
             // or the reverse.
-            string text2 = MultilingualManager.GetText(baseName + "." + rti.Name + ".Tooltip");
-            if (text2 != null)
+            string tooltip = MultilingualManager.GetText(baseName + "." + rti.Name + ".Tooltip");
+            if (tooltip != null)
             {
-                rti.Tooltip = text2;
+                rti.Tooltip = tooltip;
             }
         }
 

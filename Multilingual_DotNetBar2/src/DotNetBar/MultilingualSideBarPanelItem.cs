@@ -22,10 +22,10 @@ namespace Multilingual_DotNetBar2.DotNetBar
 
             // The tooltip is independent of the caption: each is applied only when its own key is
             // present.
-            string text2 = MultilingualManager.GetText(baseName + "." + spi.Name + ".Tooltip");
-            if (text2 != null)
+            string tooltip = MultilingualManager.GetText(baseName + "." + spi.Name + ".Tooltip");
+            if (tooltip != null)
             {
-                spi.Tooltip = text2;
+                spi.Tooltip = tooltip;
             }
         }
 

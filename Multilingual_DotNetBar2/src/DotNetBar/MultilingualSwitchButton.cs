@@ -24,9 +24,9 @@ namespace Multilingual_DotNetBar2.DotNetBar
             if (text != null)
                 switchButton.OnText = text;
 
-            string text2 = MultilingualManager.GetText(baseName + "." + switchButton.Name + ".OffText");
-            if (text2 != null)
-                switchButton.OffText = text2;
+            string offText = MultilingualManager.GetText(baseName + "." + switchButton.Name + ".OffText");
+            if (offText != null)
+                switchButton.OffText = offText;
 
             System.Drawing.Font font = MultilingualManager.GetFont(baseName + "." + switchButton.Name + ".Font");
             if (font != null)

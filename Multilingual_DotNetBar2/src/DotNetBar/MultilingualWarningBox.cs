@@ -20,9 +20,9 @@ namespace Multilingual_DotNetBar2.DotNetBar
             if (text != null)
                 warningBox.Text = text;
 
-            string text2 = MultilingualManager.GetText(baseName + "." + warningBox.Name + ".OptionsText");
-            if (text2 != null)
-                warningBox.OptionsText = text2;
+            string optionsText = MultilingualManager.GetText(baseName + "." + warningBox.Name + ".OptionsText");
+            if (optionsText != null)
+                warningBox.OptionsText = optionsText;
 
             System.Drawing.Font font = MultilingualManager.GetFont(baseName + "." + warningBox.Name + ".Font");
             if (font != null)
