@@ -156,7 +156,6 @@ namespace LFHDLL
                         break;
                     }
                 }
-                Font font = null;
                 string[] ss = fs[2].Split('|');
                 FontStyle st = (FontStyle)Enum.Parse(typeof(FontStyle), ss[0]);
                 for (int i = 1; i < ss.Length; i++)
@@ -165,8 +164,7 @@ namespace LFHDLL
                 int charset = int.Parse(fs[4]);
                 // A comma separates the fields, so the size has a dot whatever the culture, e.g. "10.5".
                 float size = float.Parse(fs[1], CultureInfo.InvariantCulture);
-                font = fontFamily == null ? new Font(fs[0], size, st, gn, (byte)charset) : new Font(fontFamily, size, st, gn, (byte)charset);
-                return font;
+                return fontFamily == null ? new Font(fs[0], size, st, gn, (byte)charset) : new Font(fontFamily, size, st, gn, (byte)charset);
             }
 
             return null;
