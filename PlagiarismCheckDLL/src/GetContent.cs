@@ -5,10 +5,6 @@ namespace PlagiarismCheckDLL
     /// </summary>
     public class GetContent
     {
-        /// <summary>
-        /// Level stays null unless a highlighted snippet part contains the searched text; the
-        /// senders then set it to "2", and no other value is assigned here.
-        /// </summary>
         private string title;
         private string url;
         private string shortContent;
@@ -32,6 +28,10 @@ namespace PlagiarismCheckDLL
             set { shortContent = value; }
         }
 
+        /// <summary>
+        /// Level stays null unless a highlighted snippet part contains the searched text; the
+        /// senders then set it to "2", and no other value is assigned here.
+        /// </summary>
         public string Level
         {
             get { return level; }

@@ -20,6 +20,7 @@ namespace PlagiarismCheckDLL
         public int thNum = 0;//线程数
         private object objFile = new object();
         private object objThNum = new object();
+        #endregion
         /// <summary>
         /// 按序处理搜索结果数据、整理处理数据、写入临时数据list，记录线程数
         /// </summary>
@@ -67,6 +68,5 @@ namespace PlagiarismCheckDLL
             // for this page; a call that throws earlier is never counted.
             lock (objThNum) { thNum++; }
         }
-        #endregion
     }
 }

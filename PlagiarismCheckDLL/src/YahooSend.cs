@@ -20,6 +20,7 @@ namespace PlagiarismCheckDLL
         public int thNum = 0;
         private object objFile = new object();
         private object objThNum = new object();
+        #endregion
         /// <summary>
         /// 按序处理搜索结果数据、整理处理数据、写入临时数据list，记录线程数
         /// </summary>
@@ -64,6 +65,5 @@ namespace PlagiarismCheckDLL
             // complete results for each counted page.
             lock (objThNum) { thNum++; }
         }
-        #endregion
     }
 }
